@@ -26,7 +26,6 @@ namespace ProjectApp
         private string aloneGroundFullFileName;
         private string underFullFileName;
 
-        private IContainer components;
         private LayoutControl layoutControl;
         private LayoutControlGroup layoutControlGroup;
         private TextEdit AddressEd;

@@ -12,10 +12,23 @@ using System.Diagnostics;
 using System.Data;
 using System.Reflection;
 using ICSharpCode.SharpZipLib;
-using OfficeOpenXmlCrypto;
 
 namespace ProjectApp
 {
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            if (LicenseManager.DoValidateRegister())
+                Application.Run(new MainForm());
+            else
+                Application.Run(new RegForm());
+        }
+    }
+
     /// <summary>
     /// Static helpers drive Excel through COM interop or read workbooks through the ACE OLE DB
     /// provider. Every COM helper starts its own Excel instance and opens the file in it.
