@@ -388,7 +388,7 @@ namespace ProjectApp
             // again.
             if (Convert.ToBoolean(e.Node.Tag))
             {
-                List<string> exSheetNames = ExcelFormats.GetExcelSheetNames(FileNameByNode(e.Node, 0).FullFileName);
+                List<string> exSheetNames = ExcelCommonCtls.GetExcelSheetNames(FileNameByNode(e.Node, 0).FullFileName);
                 AppendNodes(exSheetNames, e.Node);
             }
             // Sheet nodes also get Tag true, but HasChildren is false, so they are not expected to

@@ -804,18 +804,15 @@ namespace ProjectApp
         #region 预算Excel导出
 
         /// <summary>
-        /// Rounds half away from zero for both signs. A negative value is first moved up by half a
-        /// unit of the next digit before rounding. For example, with decimals 2 the value -1.235
-        /// becomes -1.230 and then -1.23, while 1.235 rounds to 1.24. Binary representation of the
-        /// input can still shift a borderline case.
+        /// Rounds half away from zero for both signs. For example, with decimals 2 the value -1.236
+        /// rounds to -1.24, while 1.235 rounds to 1.24. Binary representation of the input can
+        /// still shift a borderline case.
         /// </summary>
         public static double ChinaRound(double value, int decimals)
         {
             if (value < 0)
             {
-                // The added term is 5 / 10^(decimals + 1), so decimals 2 adds 0.005 and decimals 0
-                // adds 0.5.
-                return Math.Round((double)(value + 5 / Math.Pow(10, decimals + 1)), decimals, MidpointRounding.AwayFromZero);
+                return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
             }
             else
             {
@@ -893,7 +890,7 @@ namespace ProjectApp
                     // Seven fixed columns, then maxCount value columns, then the remark column.
                     // For example, maxCount 3 gives 11 columns with the remark in column 11.
                     int numCol = maxCount + 8;
-                    ((Range)sheet.Rows["3:" + numRow + 1]).RowHeight = 16;
+                    ((Range)sheet.Rows["3:" + (numRow + 2)]).RowHeight = 16;
 
                     sheet.get_Range(sheet.Cells[2, 1], sheet.Cells[numRow + 2, numCol]).Font.Size = 10;
                     sheet.get_Range(sheet.Cells[2, 1], sheet.Cells[numRow + 2, numCol]).Borders.LineStyle = 1;
@@ -1065,7 +1062,7 @@ namespace ProjectApp
                     // Three fixed columns plus one per key, so 5 keys give 8 columns.
                     int colCountL = dl.Count + 3;
 
-                    ((Range)sheet.Rows["3:" + rowCountL + 1]).RowHeight = 16;
+                    ((Range)sheet.Rows["3:" + (rowCountL + 2)]).RowHeight = 16;
 
                     sheet.get_Range(sheet.Cells[2, 1], sheet.Cells[rowCountL + 2, colCountL]).Font.Size = 10;
                     sheet.get_Range(sheet.Cells[2, 1], sheet.Cells[rowCountL + 2, colCountL]).Borders.LineStyle = 1;
@@ -1204,7 +1201,7 @@ namespace ProjectApp
                     // Four fixed columns plus one per key, so 3 keys give 7 columns.
                     int colCountL = dl.Count + 4; //默认四个字段几个小尾巴
 
-                    ((Range)sheet.Rows["3:" + rowCountL + 2]).RowHeight = 16;
+                    ((Range)sheet.Rows["3:" + (rowCountL + 2)]).RowHeight = 16;
 
                     sheet.get_Range(sheet.Cells[2, 1], sheet.Cells[rowCountL + 2, colCountL]).Font.Size = 10;
                     sheet.get_Range(sheet.Cells[2, 1], sheet.Cells[rowCountL + 2, colCountL]).Borders.LineStyle = 1;

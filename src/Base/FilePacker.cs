@@ -97,7 +97,8 @@ namespace ProjectApp.Base
 
                         try
                         {
-                            if (lastChar.Substring(lastChar.Length - 1) == string.Empty)
+                            //空文件夹（GetDirectoryFiles加入的文件夹路径）作为目录项
+                            if (Directory.Exists(lastChar))
                             {
                                 string strDirectoryName =
                               lastChar.Replace(strZipTopDirectoryPath, string.Empty);
@@ -105,7 +106,7 @@ namespace ProjectApp.Base
                                 {
                                     strDirectoryName = strDirectoryName.Substring(1);
                                 }
-                                var zipEntry = new ZipEntry(strDirectoryName);
+                                var zipEntry = new ZipEntry(strDirectoryName + "/");
                                 zipEntry.DateTime = DateTime.Now;
                                 zipOutputStream.PutNextEntry(zipEntry);
                             }

@@ -1,0 +1,11 @@
+// Stands in for System.Data.OleDb.OleDbCommand on the ACE Excel provider (see OleDbConnection.cs):
+// holds the connection and the query text that OleDbDataAdapter runs.
+namespace System.Data.OleDb
+{
+    public class OleDbCommand
+    {
+        public OleDbConnection Connection { get; set; }
+
+        public string CommandText { get; set; }
+    }
+}

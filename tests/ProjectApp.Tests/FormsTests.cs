@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using DevExpress.XtraEditors;
+using ProjectApp.Base;
+using ProjectApp.BusinessCtls;
+using ProjectApp.Properties;
+using Xunit;
+
+namespace ProjectApp.Tests
+{
+    // 工程设置, 封面设置, 基础设置, the password check and the MainForm controls that no ribbon
+    // page shows, each run on a scratch project copied from Template\ beside the exe.
+    public class FormsTests : IDisposable
+    {
+        private readonly string projectName = "F-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string projectDir;
+
+        public FormsTests()
+        {
+            projectDir = Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "User", projectName);
+            Directory.CreateDirectory(projectDir);
+            foreach (string file in Directory.GetFiles(Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "Template")))
+            {
+                File.Copy(file, Path.Combine(projectDir, Path.GetFileName(file)));
+            }
+            Settings.Default.ExcelDir = projectName;
+        }
+
+        public void Dispose()
+        {
+            Settings.Default.Reset();
+            Directory.Delete(projectDir, true);
+        }
+
+        [Fact]
+        public void BaseFunctionSplitsCellAddressIntoColumnNumber()
+        {
+            Assert.Equal("AB", BaseFunction.GetPreCharecterString("AB12"));
+            Assert.Equal(28, BaseFunction.ExcelColumnCharToNum("AB"));
+            Assert.Equal(53, BaseFunction.ExcelColumnCharToNum("BA"));
+        }
+
+        [Fact]
+        public void ExplainFormLoadsQuotesAndSaveWritesSettingsAndCells()
+        {
+            using (ExplainForm form = new ExplainForm())
+            {
+                form.Show();
+                // Quoted figures come from the frame, wall, ground and basement workbooks.
+                Assert.Equal(Cell("框架.xlsx", "框架参数", "B2"), Editor(form, "FramePoleEd").Text);
+                Assert.Equal("≥" + Cell("剪力墙.xlsx", "剪力墙参数", "B6"), Editor(form, "WallDiaEd").Text);
+                Assert.Equal(Cell("基础.xlsx", "基础参数", "B2"), Editor(form, "BaseTieInEd").Text);
+                Assert.Equal(Cell("地下室.xlsx", "地下室参数", "B2"), Editor(form, "FloorTieInEd").Text);
+
+                Editor(form, "AddressEd").Text = "厦门市思明区";
+                ((RadioGroup)Editor(form, "RangeRG")).EditValue = "钢筋";
+                ((CheckEdit)Editor(form, "RushStakeCheckEd")).Checked = true;
+                ((CheckEdit)Editor(form, "PressStakeCheckEd")).Checked = true;
+                Assert.Equal("工程设置保存成功!", CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "SaveButton")).PerformClick()));
+            }
+
+            Settings.Default.Reload();
+            Assert.Equal("厦门市思明区", Settings.Default.ExplainAddress);
+            Assert.Equal("钢筋", Settings.Default.FrontTitle);
+            Assert.True(Settings.Default.ExplainRushStake);
+            Assert.Equal("厦门市思明区", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainAddressCell));
+            Assert.Equal("钢筋", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainRangeCell));
+            Assert.Equal("冲孔桩, 静压桩", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainStakeCell));
+            Assert.Equal(Cell("框架.xlsx", "框架参数", "B2"), Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainFramePoleCell));
+        }
+
+        [Fact]
+        public void ExplainFormUnderBaseExcludesOtherBaseTypesAndLocksDig()
+        {
+            using (ExplainForm form = new ExplainForm())
+            {
+                form.Show();
+                RadioGroup dig = (RadioGroup)Editor(form, "DigRG");
+                ((CheckEdit)Editor(form, "TjCheckEd")).Checked = true;
+                ((CheckEdit)Editor(form, "UnderCheckEd")).Checked = true;
+                Assert.False(((CheckEdit)Editor(form, "TjCheckEd")).Checked);
+                Assert.True(dig.Properties.ReadOnly);
+                Assert.Equal(dig.Properties.Items[0].Value, dig.EditValue);
+
+                ((CheckEdit)Editor(form, "DjCheckEd")).Checked = true;
+                Assert.False(((CheckEdit)Editor(form, "UnderCheckEd")).Checked);
+                Assert.False(dig.Properties.ReadOnly);
+                Assert.Equal(dig.Properties.Items[1].Value, dig.EditValue);
+            }
+        }
+
+        [Fact]
+        public void PasswordWrongIsRefusedAndRightOneUnlocksSaveSettings()
+        {
+            using (ExplainForm form = new ExplainForm())
+            {
+                form.Show();
+                Control saveSet = Editor(form, "SaveSetButton");
+                string message = null;
+                bool enabledAfterWrong = true;
+                // The first attempt types a wrong password, the second the shipped one (123456).
+                // 密码验证 sits on the cell-settings tab, which is not shown, so its handler is called.
+                RunWhileOpen(() => Invoke(form, "PasswdButton_Click"), "PasswordForm", password =>
+                {
+                    password.Controls.Find("passwordEd", true)[0].Text = "654321";
+                    message = CloseMessageBoxAfter(() => ((IButtonControl)password.Controls.Find("saveButton", true)[0]).PerformClick());
+                    enabledAfterWrong = saveSet.Enabled;
+                    password.Controls.Find("passwordEd", true)[0].Text = "123456";
+                    ((IButtonControl)password.Controls.Find("saveButton", true)[0]).PerformClick();
+                });
+                Assert.Equal("密码错误，请重新输入!", message);
+                Assert.False(enabledAfterWrong);
+                Assert.True(saveSet.Enabled);
+            }
+        }
+
+        [Fact]
+        public void FrontFormReadsEditsAndWritesTheCover()
+        {
+            using (FrontForm form = new FrontForm())
+            {
+                form.Show();
+                TextEdit[] edits = form.Controls.OfType<TextEdit>().ToArray();
+                Assert.Equal(Cell("工程说明.xlsx", "封面", "B2"), edits[0].Text);
+                Assert.Equal("土建与钢筋", form.Controls.OfType<RadioGroup>().Single().EditValue);
+
+                edits[0].Text = "海沧综合楼";
+                form.Controls.OfType<RadioGroup>().Single().EditValue = "土建";
+                Assert.Equal("封面设置保存成功!", CloseMessageBoxAfter(() => ClickButton(form, "保 存")));
+            }
+
+            Assert.Equal("海沧综合楼", Cell("工程说明.xlsx", "封面", "B2"));
+            Assert.Equal("土建", Cell("工程说明.xlsx", "封面", Settings.Default.FrontTitleCell));
+            Settings.Default.Reload();
+            Assert.Equal("土建", Settings.Default.FrontTitle);
+            using (FrontForm form = new FrontForm())
+            {
+                form.Show();
+                Assert.Equal("海沧综合楼", form.Controls.OfType<TextEdit>().First().Text);
+                Assert.Equal("土建", form.Controls.OfType<RadioGroup>().Single().EditValue);
+            }
+        }
+
+        [Fact]
+        public void HiddenRibbonControlsChangeWorkbooksAndSummedFiles()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                // 土方开挖: 整体 writes the first quote value into the ground workbook (the template holds the second).
+                Assert.Equal(Settings.Default.QuoteCellValue2, Cell("基础.xlsx", "基础参数", "B3"));
+                SetEditValue(form, "digBarEditItem", true);
+                Assert.Equal("土方开挖方式控制成功！", CloseMessageBoxAfter(() => Invoke(form, "digButtonItem_ItemClick")));
+                Assert.Equal(Settings.Default.QuoteCellValue1, Cell("基础.xlsx", "基础参数", "B3"));
+
+                // 桩: each check shows or hides its pile sheet.
+                SetEditValue(form, "rushStakeEditItem", true);
+                SetEditValue(form, "manStakeEditItem", false);
+                SetEditValue(form, "pressStakeEditItem", false);
+                CloseMessageBoxAfter(() => Invoke(form, "stakeButtonItem_ItemClick"));
+                using (XLWorkbook wb = new XLWorkbook(Path.Combine(projectDir, "桩基.xlsx")))
+                {
+                    Assert.Equal(XLWorksheetVisibility.Visible, wb.Worksheet("冲孔桩").Visibility);
+                    Assert.Equal(XLWorksheetVisibility.Hidden, wb.Worksheet("人工挖孔桩").Visibility);
+                    Assert.Equal(XLWorksheetVisibility.Hidden, wb.Worksheet("静压桩").Visibility);
+                }
+
+                // 地下室 and 纯框架/框剪 change which files are summed.
+                SetEditValue(form, "underBarEditItem", true);
+                CloseMessageBoxAfter(() => Invoke(form, "underButtonItem_ItemClick"));
+                SetEditValue(form, "frameBarEditItem", true);
+                CloseMessageBoxAfter(() => Invoke(form, "frameButtonItem_ItemClick"));
+                Assert.Equal(new[] { "桩基.xlsx", "框架.xlsx", "地下室.xlsx" }, SummedFiles(form));
+
+                SetEditValue(form, "underBarEditItem", false);
+                CloseMessageBoxAfter(() => Invoke(form, "underButtonItem_ItemClick"));
+                SetEditValue(form, "frameBarEditItem", false);
+                CloseMessageBoxAfter(() => Invoke(form, "frameButtonItem_ItemClick"));
+                Assert.Equal(new[] { "桩基.xlsx", "框架.xlsx", "基础.xlsx", "剪力墙.xlsx" }, SummedFiles(form));
+            }
+        }
+
+        [Fact]
+        public void SetsFormSavesSettingsAndMainFormReloadsFileList()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                string shown = null;
+                RunWhileOpen(() => Invoke(form, "biSet_ItemClick"), "SetsForm", sets =>
+                {
+                    TextEdit[] edits = sets.Controls.OfType<TextEdit>().ToArray();
+                    shown = edits[0].Text;
+                    edits[0].Text = "框架.xlsx,桩基.xlsx";
+                    edits[1].Text = "框架.xlsx";
+                    ClickButton(sets, "确 定");
+                });
+                Assert.Equal("工程说明.xlsx,基础.xlsx,地下室.xlsx,桩基.xlsx,框架.xlsx,剪力墙.xlsx", shown);
+                Assert.Equal("框架.xlsx,桩基.xlsx", Settings.Default.FileNameList);
+                Assert.Equal(new[] { "框架.xlsx" }, SummedFiles(form));
+            }
+            Settings.Default.Reload();
+            Assert.Equal("框架.xlsx", Settings.Default.SumFileNameList);
+        }
+
+        [Fact]
+        public void ModuleSumRunsSumAllInEverySummedWorkbookAndEndsItsExcel()
+        {
+            int excels = ExcelStandIns();
+            TextWriter stderr = Console.Error;
+            StringWriter log = new StringWriter();
+            Console.SetError(TextWriter.Synchronized(log));
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Assert.Equal("模块汇总成功！", CloseMessageBoxAfter(() => Invoke(form, "biBaseFirstSum_ItemClick")));
+                }
+            }
+            finally
+            {
+                Console.SetError(stderr);
+            }
+            // The Excel stand-in reports each macro run; each helper's Excel (a cat process) is ended.
+            Assert.Equal(4, log.ToString().Split('\n').Count(l => l.Contains("macro SumAll was asked to run with 1 argument(s)")));
+            Assert.Equal(excels, ExcelStandIns());
+        }
+
+        // Counts this process's child "cat" processes, which stand for Excel instances.
+        private static int ExcelStandIns()
+        {
+            string me = Process.GetCurrentProcess().Id.ToString();
+            return Process.GetProcessesByName("cat").Count(p =>
+            {
+                try
+                {
+                    return File.ReadAllText("/proc/" + p.Id + "/stat").Split(' ')[3] == me;
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            });
+        }
+
+        private string Cell(string fileName, string sheetName, string cell)
+        {
+            using (XLWorkbook wb = new XLWorkbook(Path.Combine(projectDir, fileName)))
+            {
+                return wb.Worksheet(sheetName).Cell(cell).GetString();
+            }
+        }
+
+        private static Control Editor(Form form, string name)
+        {
+            return (Control)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void ClickButton(Form form, string text)
+        {
+            form.Controls.OfType<SimpleButton>().Single(b => b.Text == text).PerformClick();
+        }
+
+        private static void SetEditValue(MainForm form, string item, object value)
+        {
+            ((DevExpress.XtraBars.BarEditItem)typeof(MainForm).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).EditValue = value;
+        }
+
+        private static void Invoke(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+        }
+
+        private static string[] SummedFiles(MainForm form)
+        {
+            return ((List<ExcelFile>)typeof(MainForm).GetField("sumFileLists", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Select(f => f.FileName).ToArray();
+        }
+
+        // Runs action and, once a form of the given type opens (a modal dialog), runs act on it.
+        private static void RunWhileOpen(Action action, string formType, Action<Form> act)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
+                    if (open != null)
+                    {
+                        timer.Stop();
+                        act(open);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        // Runs action, closes the MessageBox it shows (Mono's MessageBoxForm) and returns its text.
+        private static string CloseMessageBoxAfter(Action action)
+        {
+            string text = null;
+            RunWhileOpen(action, "MessageBoxForm", box =>
+            {
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            });
+            return text;
+        }
+    }
+}

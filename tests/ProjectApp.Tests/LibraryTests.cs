@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using ICSharpCode.SharpZipLib.Zip;
+using ProjectApp.Base;
+using ProjectApp.Member;
+using Xunit;
+
+namespace ProjectApp.Tests
+{
+    public class LibraryTests
+    {
+        [Fact]
+        public void MD5EncryptAndDecryptRoundTripWithEightCharacterKey()
+        {
+            string cipher = StringEncryption.MD5Encrypt("会员密码Pwd123", "XXXXXXXX");
+
+            Assert.NotEqual("会员密码Pwd123", cipher);
+            Assert.Equal("会员密码Pwd123", StringEncryption.MD5Decrypt(cipher, "XXXXXXXX"));
+        }
+
+        [Fact]
+        public void PackZipsNestedFolderThatUnzipsEqual()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "packtest-" + Guid.NewGuid().ToString("N"));
+            string src = Path.Combine(root, "工程");
+            string unzipped = Path.Combine(root, "out");
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(src, "模块", "子目录"));
+                Directory.CreateDirectory(Path.Combine(src, "空目录"));
+                File.WriteAllText(Path.Combine(src, "a.txt"), "top");
+                File.WriteAllBytes(Path.Combine(src, "模块", "子目录", "b.bin"), new byte[] { 0, 1, 2, 255 });
+                string zip = Path.Combine(root, "工程.zip");
+
+                string error;
+                Assert.True(new FilePacker().Pack(src, zip, out error), error);
+
+                new FastZip { CreateEmptyDirectories = true }.ExtractZip(zip, unzipped, null);
+                Assert.Equal("top", File.ReadAllText(Path.Combine(unzipped, "a.txt")));
+                Assert.Equal(new byte[] { 0, 1, 2, 255 }, File.ReadAllBytes(Path.Combine(unzipped, "模块", "子目录", "b.bin")));
+                Assert.True(Directory.Exists(Path.Combine(unzipped, "空目录")));
+                Assert.Equal(2, Directory.GetFiles(unzipped, "*", SearchOption.AllDirectories).Length);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void NetDogManagerWritesOfflineFirstToHomeCfgAndReadsItBack()
+        {
+            // Mono puts ApplicationData (the HomeCfg.ini folder) under XDG_CONFIG_HOME.
+            string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string configHome = Path.Combine(Path.GetTempPath(), "netdog-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
+            try
+            {
+                NetDogManager manager = new NetDogManager();
+                Assert.StartsWith(configHome, manager.Sollanix_HmLic_IniFile);
+                Assert.False(manager.OfflineFIrst);
+
+                manager.NewIniFile();
+                manager.OfflineFIrst = true;
+
+                Assert.True(new NetDogManager().OfflineFIrst);
+                string[] lines = File.ReadAllLines(manager.Sollanix_HmLic_IniFile);
+                Assert.Equal(new[] { "[HyLic]", "OfflineFirst=1" }, lines);
+
+                manager.NewIniFile();
+                Assert.False(manager.OfflineFIrst);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
+                if (Directory.Exists(configHome))
+                {
+                    Directory.Delete(configHome, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void GetElementByNameReadsShippedSystemConfig()
+        {
+            Assert.Equal("服务电话：000-0000000；00000000000", LoginConfig.Instance.GetElementByName("Phone").Attribute("Value").Value);
+            // The member login saves AutoLogin and OffLineFirst without a null check.
+            Assert.NotNull(LoginConfig.Instance.GetElementByName("QQ"));
+            Assert.NotNull(LoginConfig.Instance.GetElementByName("AutoLogin"));
+            Assert.NotNull(LoginConfig.Instance.GetElementByName("OffLineFirst"));
+            Assert.Null(LoginConfig.Instance.GetElementByName("NoSuchProp"));
+        }
+    }
+}
