@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using ProjectApp.Base;
@@ -24,7 +25,7 @@ namespace ProjectApp
         {
             FileList = new List<ExcelFile>();
             string[] fullFileNames = Directory.GetFiles(Dir, "*.xls*");
-            System.Array.Sort(fullFileNames);
+            Array.Sort(fullFileNames);
             foreach (string fullFileName in fullFileNames)
             {
                 FileList.Add(CreateExcelFile(Path.GetFileName(fullFileName)));

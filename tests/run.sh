@@ -8,7 +8,7 @@ out=tests/ProjectApp.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 scratch=$(mktemp -d)
 set +e
-HOME=$scratch MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/ProjectApp.Tests.dll" -parallel none | tee "$scratch/log"
+HOME=$scratch MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/ProjectApp.Tests.dll" -parallel none -noshadow | tee "$scratch/log"
 rc=${PIPESTATUS[0]}
 rm -rf "$scratch/.config"
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$scratch/log" | tail -1 |

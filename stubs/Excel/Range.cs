@@ -190,13 +190,17 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object AutoFit()
         {
-            if (items == RangeItems.Columns)
+            // ClosedXML 量字宽走 System.Drawing，多个汇总线程同时调用会让 Mono 崩溃，故串行
+            lock (typeof(Range))
             {
-                XLColumns.AdjustToContents();
-            }
-            else
-            {
-                XLRows.AdjustToContents();
+                if (items == RangeItems.Columns)
+                {
+                    XLColumns.AdjustToContents();
+                }
+                else
+                {
+                    XLRows.AdjustToContents();
+                }
             }
             return true;
         }
