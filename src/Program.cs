@@ -110,7 +110,7 @@ namespace ProjectApp
         /// <summary>
         /// Reads each requested cell address from one sheet and writes the text into the same
         /// SheetCellValue objects. The returned list holds those same objects, in input order. An
-        /// empty cell has a null value, so ToString throws.
+        /// empty cell gives an empty string.
         /// </summary>
         public static List<SheetCellValue> GetValuesInSheetName(string fullFileName, string sheetName, List<SheetCellValue> nameList)
         {
@@ -135,7 +135,7 @@ namespace ProjectApp
 
                 foreach (SheetCellValue v in nameList)
                 {
-                    v.Value = (sh.get_Range(v.Cell, v.Cell).get_Value(System.Type.Missing)).ToString();
+                    v.Value = Convert.ToString(sh.get_Range(v.Cell, v.Cell).get_Value(System.Type.Missing));
                     list.Add(v);
                 }
 

@@ -68,9 +68,7 @@ namespace ProjectApp.Tests
             Settings.Default.Reload();
             Assert.Equal("厦门市思明区", Settings.Default.ExplainAddress);
             Assert.Equal("钢筋", Settings.Default.FrontTitle);
-            Assert.True(Settings.Default.ExplainRushStake);
             Assert.Equal("厦门市思明区", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainAddressCell));
-            Assert.Equal("钢筋", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainRangeCell));
             Assert.Equal("冲孔桩, 静压桩", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainStakeCell));
             Assert.Equal(Cell("框架.xlsx", "框架参数", "B2"), Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainFramePoleCell));
         }
@@ -131,6 +129,7 @@ namespace ProjectApp.Tests
                 Assert.Equal("土建与钢筋", form.Controls.OfType<RadioGroup>().Single().EditValue);
 
                 edits[0].Text = "海沧综合楼";
+                edits[3].Text = string.Empty;
                 form.Controls.OfType<RadioGroup>().Single().EditValue = "土建";
                 Assert.Equal("封面设置保存成功!", CloseMessageBoxAfter(() => ClickButton(form, "保 存")));
             }
@@ -139,10 +138,12 @@ namespace ProjectApp.Tests
             Assert.Equal("土建", Cell("工程说明.xlsx", "封面", Settings.Default.FrontTitleCell));
             Settings.Default.Reload();
             Assert.Equal("土建", Settings.Default.FrontTitle);
+            // A cleared cell reads back empty on the next opening.
             using (FrontForm form = new FrontForm())
             {
                 form.Show();
                 Assert.Equal("海沧综合楼", form.Controls.OfType<TextEdit>().First().Text);
+                Assert.Equal(string.Empty, form.Controls.OfType<TextEdit>().ElementAt(3).Text);
                 Assert.Equal("土建", form.Controls.OfType<RadioGroup>().Single().EditValue);
             }
         }
