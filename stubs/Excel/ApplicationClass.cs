@@ -3,6 +3,7 @@
 // print, a visible window) writes one line on stderr and does nothing else.
 using System;
 using System.Diagnostics;
+using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -12,6 +13,10 @@ namespace Microsoft.Office.Interop.Excel
     /// </summary>
     public class ApplicationClass
     {
+        // ClosedXML 的样式缓存等是进程内共享的，各汇总线程的"Excel"同时读写工作簿会在其中卡死，
+        // 故打开、保存、写值和改样式都在此锁内串行（真Excel各在自己的进程里）；OLE DB 替身用同一把锁
+        internal static readonly object Sync = typeof(XLWorkbook);
+
         private readonly Process process;
         private bool visible;
 

@@ -146,17 +146,17 @@ namespace Microsoft.Office.Interop.Excel
 
         public object WrapText
         {
-            set { Style.Alignment.WrapText = Convert.ToBoolean(value); }
+            set { lock (ApplicationClass.Sync) { Style.Alignment.WrapText = Convert.ToBoolean(value); } }
         }
 
         public object NumberFormat
         {
-            set { Style.NumberFormat.Format = Convert.ToString(value); }
+            set { lock (ApplicationClass.Sync) { Style.NumberFormat.Format = Convert.ToString(value); } }
         }
 
         public object HorizontalAlignment
         {
-            set { Style.Alignment.Horizontal = (XlHAlign)value == XlHAlign.xlHAlignCenter ? XLAlignmentHorizontalValues.Center : XLAlignmentHorizontalValues.General; }
+            set { lock (ApplicationClass.Sync) { Style.Alignment.Horizontal = (XlHAlign)value == XlHAlign.xlHAlignCenter ? XLAlignmentHorizontalValues.Center : XLAlignmentHorizontalValues.General; } }
         }
 
         public Font Font
@@ -190,8 +190,8 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object AutoFit()
         {
-            // ClosedXML 量字宽走 System.Drawing，多个汇总线程同时调用会让 Mono 崩溃，故串行
-            lock (typeof(Range))
+            // ClosedXML 量字宽走 System.Drawing，多个汇总线程同时调用会让 Mono 崩溃
+            lock (ApplicationClass.Sync)
             {
                 if (items == RangeItems.Columns)
                 {
@@ -210,13 +210,13 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object Delete(object Shift)
         {
-            XLRange.Delete(XLShiftDeletedCells.ShiftCellsUp);
+            lock (ApplicationClass.Sync) { XLRange.Delete(XLShiftDeletedCells.ShiftCellsUp); }
             return true;
         }
 
         public void Merge(object Across)
         {
-            XLRange.Merge();
+            lock (ApplicationClass.Sync) { XLRange.Merge(); }
         }
 
         /// <summary>
@@ -323,11 +323,14 @@ namespace Microsoft.Office.Interop.Excel
         private void SetValues(object value)
         {
             object[,] values = value as object[,];
-            for (int r = row1; r <= row2; r++)
+            lock (ApplicationClass.Sync)
             {
-                for (int c = col1; c <= col2; c++)
+                for (int r = row1; r <= row2; r++)
                 {
-                    sheet.Cell(r, c).Value = values == null ? value : values[values.GetLowerBound(0) + r - row1, values.GetLowerBound(1) + c - col1];
+                    for (int c = col1; c <= col2; c++)
+                    {
+                        sheet.Cell(r, c).Value = values == null ? value : values[values.GetLowerBound(0) + r - row1, values.GetLowerBound(1) + c - col1];
+                    }
                 }
             }
         }
@@ -344,7 +347,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public object Size
         {
-            set { style.Font.FontSize = Convert.ToDouble(value); }
+            set { lock (ApplicationClass.Sync) { style.Font.FontSize = Convert.ToDouble(value); } }
         }
     }
 
@@ -365,8 +368,11 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 XLBorderStyleValues line = Convert.ToInt32(value) == 1 ? XLBorderStyleValues.Thin : XLBorderStyleValues.None;
-                style.Border.OutsideBorder = line;
-                style.Border.InsideBorder = line;
+                lock (ApplicationClass.Sync)
+                {
+                    style.Border.OutsideBorder = line;
+                    style.Border.InsideBorder = line;
+                }
             }
         }
     }

@@ -19,7 +19,8 @@ namespace Microsoft.Office.Interop.Excel
             object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
             object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
         {
-            Workbook wb = new Workbook(this, new XLWorkbook(Filename));
+            Workbook wb;
+            lock (ApplicationClass.Sync) { wb = new Workbook(this, new XLWorkbook(Filename)); }
             books.Add(wb);
             return wb;
         }
@@ -64,7 +65,7 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public void Save()
         {
-            book.Save();
+            lock (ApplicationClass.Sync) { book.Save(); }
         }
 
         /// <summary>
@@ -74,7 +75,7 @@ namespace Microsoft.Office.Interop.Excel
             object ReadOnlyRecommended, object CreateBackup, XlSaveAsAccessMode AccessMode, object ConflictResolution,
             object AddToMru, object TextCodepage, object TextVisualLayout, object Local)
         {
-            book.SaveAs(Convert.ToString(Filename));
+            lock (ApplicationClass.Sync) { book.SaveAs(Convert.ToString(Filename)); }
         }
 
         /// <summary>

@@ -25,7 +25,10 @@ namespace System.Data.OleDb
 
         public void Open()
         {
-            Workbook = new XLWorkbook(fileName);
+            lock (typeof(XLWorkbook))
+            {
+                Workbook = new XLWorkbook(fileName);
+            }
         }
 
         public void Close()

@@ -64,11 +64,15 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// 读入数据集中名为 srcTable 的表，没有则新建
+        /// 读入数据集中名为 srcTable 的表，没有则新建。各汇总线程向同一数据集添表，ClosedXML 又在进程内共享缓存，
+        /// 故与 Excel 替身用同一把锁串行
         /// </summary>
         public int Fill(DataSet dataSet, string srcTable)
         {
-            return Fill(dataSet.Tables.Contains(srcTable) ? dataSet.Tables[srcTable] : dataSet.Tables.Add(srcTable));
+            lock (typeof(XLWorkbook))
+            {
+                return Fill(dataSet.Tables.Contains(srcTable) ? dataSet.Tables[srcTable] : dataSet.Tables.Add(srcTable));
+            }
         }
 
         public void Dispose()

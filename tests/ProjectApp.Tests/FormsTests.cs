@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using ProjectApp.Base;
 using ProjectApp.BusinessCtls;
 using ProjectApp.Properties;
@@ -231,6 +234,50 @@ namespace ProjectApp.Tests
             }
             // The Excel stand-in reports each macro run; each helper's Excel (a cat process) is ended.
             Assert.Equal(4, log.ToString().Split('\n').Count(l => l.Contains("macro SumAll was asked to run with 1 argument(s)")));
+            Assert.Equal(excels, ExcelStandIns());
+        }
+
+        [Fact]
+        public void PrintFormPrintsEachSheetPutInThePrintListAndEndsItsExcel()
+        {
+            int excels = ExcelStandIns();
+            StringWriter log = new StringWriter();
+            string[] sheets;
+            using (PrintForm form = new PrintForm())
+            {
+                form.Show();
+                TreeList files = (TreeList)Editor(form, "treeList");
+                TreeList printList = (TreeList)Editor(form, "printTreeList");
+                TreeListNode book = files.Nodes[0];
+                Assert.Equal("工程说明.xlsx", book.GetDisplayText(0));
+                // Expanding the workbook (what its expand button does in the tree) lists its sheets in the rows below it.
+                typeof(TreeList).GetMethod("SetExpanded", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { book, true });
+                sheets = book.Nodes.Select(n => n.GetDisplayText(0)).ToArray();
+                Assert.Equal(2, sheets.Length);
+                // Double-clicking the row under the workbook twice moves both sheets to the print list.
+                for (int k = 0; k < sheets.Length; k++)
+                {
+                    Application.DoEvents();
+                    Rectangle row = files.Controls.OfType<DataGridView>().Single().GetRowDisplayRectangle(1, false);
+                    typeof(PrintForm).GetMethod("treeList_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { files, new MouseEventArgs(MouseButtons.Left, 2, row.X + 20, row.Y + row.Height / 2, 0) });
+                }
+                Assert.Equal(sheets, printList.Nodes.Select(n => n.GetDisplayText(1)));
+                Assert.All(book.Nodes, n => Assert.False(n.Visible));
+
+                TextWriter stderr = Console.Error;
+                Console.SetError(TextWriter.Synchronized(log));
+                try
+                {
+                    Assert.Null(CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "printButton")).PerformClick()));
+                }
+                finally
+                {
+                    Console.SetError(stderr);
+                }
+            }
+            string[] printed = log.ToString().Split('\n').Where(l => l.Contains("printing sheet")).ToArray();
+            Assert.Equal(sheets.Select(s => $"printing sheet {s} was asked for"), printed.Select(l => l.Substring(l.IndexOf("printing sheet")).Split(';')[0]));
             Assert.Equal(excels, ExcelStandIns());
         }
 

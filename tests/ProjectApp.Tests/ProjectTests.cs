@@ -4,9 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
 using ProjectApp.Base;
 using ProjectApp.Properties;
 using Xunit;
@@ -154,6 +157,63 @@ namespace ProjectApp.Tests
             Assert.Contains(name2, names);
         }
 
+        [Fact]
+        public void MainFormOpensWithVersionProjectAndContactsFromSystemConfig()
+        {
+            string message;
+            Assert.True(CreateProject(name1, out message));
+            string stb = Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "Config", "SystemConfig.stb");
+            string stbText = File.ReadAllText(stb);
+            File.WriteAllText(stb, stbText.Replace("000-0000000", "0592-1234567").Replace("100000001", "123456789"));
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Assert.Contains(Settings.Default.Version, form.Text);
+                    Assert.Contains(name1, form.Text);
+                    Assert.Contains("0592-1234567", Field<BarItem>(form, "biOurInfo1").Caption);
+                    Assert.Contains("123456789", Field<BarItem>(form, "barHeaderItem1").Caption);
+                    Assert.Contains("框架.xlsx", Field<TreeList>(form, "treeList").Nodes.Select(n => n.GetDisplayText(0)));
+                }
+            }
+            finally
+            {
+                File.WriteAllText(stb, stbText);
+            }
+        }
+
+        [Fact]
+        public void SelectingAnotherProjectMakesItCurrentAndResetsTreeAndButtons()
+        {
+            string message;
+            Assert.True(CreateProject(name2, out message));
+            File.Delete(Path.Combine(UserDir(name2), "地下室.xlsx"));
+            Assert.True(CreateProject(name1, out message));
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Assert.Contains("地下室.xlsx", Field<TreeList>(form, "treeList").Nodes.Select(n => n.GetDisplayText(0)));
+
+                // 选择工程: in ProjectForm only the second project is ticked (as its check handler leaves it), then 加载选定工程.
+                RunWhileOpen(() => typeof(MainForm).GetMethod("biSelectProject_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }), "ProjectForm", select =>
+                {
+                    GridView view = (GridView)((GridControl)select.Controls.Find("gridControl", true)[0]).MainView;
+                    for (int i = 0; i < view.RowCount; i++)
+                    {
+                        view.SetRowCellValue(i, view.Columns["projectSelect"], (string)view.GetRowCellValue(i, view.Columns["projectName"]) == name2);
+                    }
+                    ((IButtonControl)select.Controls.Find("loadButton", true)[0]).PerformClick();
+                });
+
+                Assert.Equal(name2, Settings.Default.ExcelDir);
+                Assert.Contains(name2, form.Text);
+                string[] books = { "工程说明.xlsx", "基础.xlsx", "桩基.xlsx", "框架.xlsx", "剪力墙.xlsx" };
+                Assert.Equal(books, Field<TreeList>(form, "treeList").Nodes.Select(n => n.GetDisplayText(0)));
+                Assert.Equal(books, Field<RibbonPageGroup>(form, "fileRibbonPageGroup").ItemLinks.Select(b => b.Caption));
+            }
+        }
+
         private static string UserDir(string name)
         {
             return Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "User", name);
@@ -168,6 +228,30 @@ namespace ProjectApp.Tests
                 bool created = false;
                 message = AnswerMessageBox(DialogResult.OK, () => created = form.CreateProject());
                 return created;
+            }
+        }
+
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // Runs action and, once a form of the given type opens (a modal dialog), runs act on it.
+        private static void RunWhileOpen(Action action, string formType, Action<Form> act)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
+                    if (open != null)
+                    {
+                        timer.Stop();
+                        act(open);
+                    }
+                };
+                timer.Start();
+                action();
             }
         }
 
