@@ -504,6 +504,8 @@ namespace ProjectApp {
         private void ExcelOleDBToDataSet(string fullFileName, string matchSheetName, string steelSheetName,
             string tieSheetName) {
             using (var ds = ExcelCommonCtls.GetDataSetFromExcel(fullFileName, matchSheetName)) {
+                // Each summed file has its own thread, and DataSet.Tables.Add is not thread-safe.
+                lock (budgetDataSet)
                 foreach (DataTable dt in ds.Tables) {
                     // Sheets are routed by name suffix: steel first, then tie-in, and anything
                     // else counts as budget. Copies are stored so they outlive the disposed source

@@ -64,7 +64,7 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// 读入数据集中名为 srcTable 的表，没有则新建。各汇总线程向同一数据集添表，ClosedXML 又在进程内共享缓存，
+        /// 读入数据集中名为 srcTable 的表，没有则新建。ClosedXML 在进程内共享缓存，各汇总线程同时读会出错，
         /// 故与 Excel 替身用同一把锁串行
         /// </summary>
         public int Fill(DataSet dataSet, string srcTable)
