@@ -1,4 +1,4 @@
-// Stand-in for the WCF client of the Sollanix trial web service (IBimProductTrialService).
+// Stand-in for the WCF client of the trial web service (IBimProductTrialService).
 // No trial service is reachable here: a trial can never be applied for and is always refused.
 namespace ProjectApp.TrialService
 {

@@ -1,4 +1,4 @@
-// Stand-in for the Sollanix member-service client library (SollanixHome, native DLL calls).
+// Stand-in for the member-service client library (SollanixHome, native DLL calls).
 // No member service is reachable here: every login is refused with an error text, no product
 // rights are granted and nobody can be forced offline.
 using System;
