@@ -41,18 +41,7 @@ namespace ProjectApp
                 Nothing, Nothing, Nothing, Nothing);
 
             //宏名称在前，参数依次在后
-            object[] args;
-            if (parameters == null)
-            {
-                args = new object[] { macroName };
-            }
-            else
-            {
-                args = new object[parameters.Length + 1];
-                args[0] = macroName;
-                parameters.CopyTo(args, 1);
-            }
-            result = RunMacro(excel, args);
+            result = RunMacro(excel, ExcelCommonCtls.GetMacroParas(macroName, parameters));
 
             excel.DisplayAlerts = false;
             wb.Save();

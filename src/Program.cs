@@ -39,7 +39,7 @@ namespace ProjectApp
         #region Excel COM 操作方式
 
         //EXCEL各种方法的实现(指定WORKSHEET的方式)
-        private static object[] GetMacroParas(string macroName, object[] parameters)
+        internal static object[] GetMacroParas(string macroName, object[] parameters)
         {
             object[] args;
 
