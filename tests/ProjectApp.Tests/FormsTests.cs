@@ -19,26 +19,10 @@ namespace ProjectApp.Tests
 {
     // 工程设置, 封面设置, 基础设置, the password check and the MainForm controls that no ribbon
     // page shows, each run on a scratch project copied from Template\ beside the exe.
-    public class FormsTests : IDisposable
+    public class FormsTests : ScratchProjectTests
     {
-        private readonly string projectName = "F-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        private readonly string projectDir;
-
-        public FormsTests()
+        public FormsTests() : base("F-")
         {
-            projectDir = Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "User", projectName);
-            Directory.CreateDirectory(projectDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "Template")))
-            {
-                File.Copy(file, Path.Combine(projectDir, Path.GetFileName(file)));
-            }
-            Settings.Default.ExcelDir = projectName;
-        }
-
-        public void Dispose()
-        {
-            Settings.Default.Reset();
-            Directory.Delete(projectDir, true);
         }
 
         [Fact]
@@ -65,7 +49,7 @@ namespace ProjectApp.Tests
                 ((RadioGroup)Editor(form, "RangeRG")).EditValue = "钢筋";
                 ((CheckEdit)Editor(form, "RushStakeCheckEd")).Checked = true;
                 ((CheckEdit)Editor(form, "PressStakeCheckEd")).Checked = true;
-                Assert.Equal("工程设置保存成功!", CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "SaveButton")).PerformClick()));
+                Assert.Equal("工程设置保存成功!", Dialogs.CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "SaveButton")).PerformClick()));
             }
 
             Settings.Default.Reload();
@@ -107,10 +91,10 @@ namespace ProjectApp.Tests
                 bool enabledAfterWrong = true;
                 // The first attempt types a wrong password, the second the shipped one (123456).
                 // 密码验证 sits on the cell-settings tab, which is not shown, so its handler is called.
-                RunWhileOpen(() => Invoke(form, "PasswdButton_Click"), "PasswordForm", password =>
+                Dialogs.RunWhileOpen(() => Invoke(form, "PasswdButton_Click"), "PasswordForm", password =>
                 {
                     password.Controls.Find("passwordEd", true)[0].Text = "654321";
-                    message = CloseMessageBoxAfter(() => ((IButtonControl)password.Controls.Find("saveButton", true)[0]).PerformClick());
+                    message = Dialogs.CloseMessageBoxAfter(() => ((IButtonControl)password.Controls.Find("saveButton", true)[0]).PerformClick());
                     enabledAfterWrong = saveSet.Enabled;
                     password.Controls.Find("passwordEd", true)[0].Text = "123456";
                     ((IButtonControl)password.Controls.Find("saveButton", true)[0]).PerformClick();
@@ -134,7 +118,7 @@ namespace ProjectApp.Tests
                 edits[0].Text = "海沧综合楼";
                 edits[3].Text = string.Empty;
                 form.Controls.OfType<RadioGroup>().Single().EditValue = "土建";
-                Assert.Equal("封面设置保存成功!", CloseMessageBoxAfter(() => ClickButton(form, "保 存")));
+                Assert.Equal("封面设置保存成功!", Dialogs.CloseMessageBoxAfter(() => ClickButton(form, "保 存")));
             }
 
             Assert.Equal("海沧综合楼", Cell("工程说明.xlsx", "封面", "B2"));
@@ -160,14 +144,14 @@ namespace ProjectApp.Tests
                 // 土方开挖: 整体 writes the first quote value into the ground workbook (the template holds the second).
                 Assert.Equal(Settings.Default.QuoteCellValue2, Cell("基础.xlsx", "基础参数", "B3"));
                 SetEditValue(form, "digBarEditItem", true);
-                Assert.Equal("土方开挖方式控制成功！", CloseMessageBoxAfter(() => Invoke(form, "digButtonItem_ItemClick")));
+                Assert.Equal("土方开挖方式控制成功！", Dialogs.CloseMessageBoxAfter(() => Invoke(form, "digButtonItem_ItemClick")));
                 Assert.Equal(Settings.Default.QuoteCellValue1, Cell("基础.xlsx", "基础参数", "B3"));
 
                 // 桩: each check shows or hides its pile sheet.
                 SetEditValue(form, "rushStakeEditItem", true);
                 SetEditValue(form, "manStakeEditItem", false);
                 SetEditValue(form, "pressStakeEditItem", false);
-                CloseMessageBoxAfter(() => Invoke(form, "stakeButtonItem_ItemClick"));
+                Dialogs.CloseMessageBoxAfter(() => Invoke(form, "stakeButtonItem_ItemClick"));
                 using (XLWorkbook wb = new XLWorkbook(Path.Combine(projectDir, "桩基.xlsx")))
                 {
                     Assert.Equal(XLWorksheetVisibility.Visible, wb.Worksheet("冲孔桩").Visibility);
@@ -177,15 +161,15 @@ namespace ProjectApp.Tests
 
                 // 地下室 and 纯框架/框剪 change which files are summed.
                 SetEditValue(form, "underBarEditItem", true);
-                CloseMessageBoxAfter(() => Invoke(form, "underButtonItem_ItemClick"));
+                Dialogs.CloseMessageBoxAfter(() => Invoke(form, "underButtonItem_ItemClick"));
                 SetEditValue(form, "frameBarEditItem", true);
-                CloseMessageBoxAfter(() => Invoke(form, "frameButtonItem_ItemClick"));
+                Dialogs.CloseMessageBoxAfter(() => Invoke(form, "frameButtonItem_ItemClick"));
                 Assert.Equal(new[] { "桩基.xlsx", "框架.xlsx", "地下室.xlsx" }, SummedFiles(form));
 
                 SetEditValue(form, "underBarEditItem", false);
-                CloseMessageBoxAfter(() => Invoke(form, "underButtonItem_ItemClick"));
+                Dialogs.CloseMessageBoxAfter(() => Invoke(form, "underButtonItem_ItemClick"));
                 SetEditValue(form, "frameBarEditItem", false);
-                CloseMessageBoxAfter(() => Invoke(form, "frameButtonItem_ItemClick"));
+                Dialogs.CloseMessageBoxAfter(() => Invoke(form, "frameButtonItem_ItemClick"));
                 Assert.Equal(new[] { "桩基.xlsx", "框架.xlsx", "基础.xlsx", "剪力墙.xlsx" }, SummedFiles(form));
             }
         }
@@ -197,7 +181,7 @@ namespace ProjectApp.Tests
             {
                 form.Show();
                 string shown = null;
-                RunWhileOpen(() => Invoke(form, "biSet_ItemClick"), "SetsForm", sets =>
+                Dialogs.RunWhileOpen(() => Invoke(form, "biSet_ItemClick"), "SetsForm", sets =>
                 {
                     TextEdit[] edits = sets.Controls.OfType<TextEdit>().ToArray();
                     shown = edits[0].Text;
@@ -225,7 +209,7 @@ namespace ProjectApp.Tests
                 using (MainForm form = new MainForm())
                 {
                     form.Show();
-                    Assert.Equal("模块汇总成功！", CloseMessageBoxAfter(() => Invoke(form, "biBaseFirstSum_ItemClick")));
+                    Assert.Equal("模块汇总成功！", Dialogs.CloseMessageBoxAfter(() => Invoke(form, "biBaseFirstSum_ItemClick")));
                 }
             }
             finally
@@ -269,7 +253,7 @@ namespace ProjectApp.Tests
                 Console.SetError(TextWriter.Synchronized(log));
                 try
                 {
-                    Assert.Null(CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "printButton")).PerformClick()));
+                    Assert.Null(Dialogs.CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "printButton")).PerformClick()));
                 }
                 finally
                 {
@@ -329,37 +313,6 @@ namespace ProjectApp.Tests
         private static string[] SummedFiles(MainForm form)
         {
             return ((List<ExcelFile>)typeof(MainForm).GetField("sumFileLists", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Select(f => f.FileName).ToArray();
-        }
-
-        // Runs action and, once a form of the given type opens (a modal dialog), runs act on it.
-        private static void RunWhileOpen(Action action, string formType, Action<Form> act)
-        {
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
-                    if (open != null)
-                    {
-                        timer.Stop();
-                        act(open);
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
-
-        // Runs action, closes the MessageBox it shows (Mono's MessageBoxForm) and returns its text.
-        private static string CloseMessageBoxAfter(Action action)
-        {
-            string text = null;
-            RunWhileOpen(action, "MessageBoxForm", box =>
-            {
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Close();
-            });
-            return text;
         }
     }
 }

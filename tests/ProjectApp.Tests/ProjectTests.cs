@@ -146,7 +146,7 @@ namespace ProjectApp.Tests
                 int row = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, view.Columns["projectName"]) == name1);
                 view.SetRowCellValue(row, view.Columns["projectDelete"], true);
 
-                message = AnswerMessageBox(DialogResult.Yes, () => ((IButtonControl)form.Controls.Find("delButton", true)[0]).PerformClick());
+                message = Dialogs.AnswerMessageBox(DialogResult.Yes, () => ((IButtonControl)form.Controls.Find("delButton", true)[0]).PerformClick());
 
                 Assert.Equal($"确实要删除工程名称：{name1} ？", message);
             }
@@ -196,7 +196,7 @@ namespace ProjectApp.Tests
                 Assert.Contains("地下室.xlsx", Field<TreeList>(form, "treeList").Nodes.Select(n => n.GetDisplayText(0)));
 
                 // 选择工程: in ProjectForm only the second project is ticked (as its check handler leaves it), then 加载选定工程.
-                RunWhileOpen(() => typeof(MainForm).GetMethod("biSelectProject_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }), "ProjectForm", select =>
+                Dialogs.RunWhileOpen(() => typeof(MainForm).GetMethod("biSelectProject_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }), "ProjectForm", select =>
                 {
                     GridView view = (GridView)((GridControl)select.Controls.Find("gridControl", true)[0]).MainView;
                     for (int i = 0; i < view.RowCount; i++)
@@ -226,7 +226,7 @@ namespace ProjectApp.Tests
             {
                 form.Controls.Find("nameTextEdit", true)[0].Text = name;
                 bool created = false;
-                message = AnswerMessageBox(DialogResult.OK, () => created = form.CreateProject());
+                message = Dialogs.AnswerMessageBox(DialogResult.OK, () => created = form.CreateProject());
                 return created;
             }
         }
@@ -234,48 +234,6 @@ namespace ProjectApp.Tests
         private static T Field<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        // Runs action and, once a form of the given type opens (a modal dialog), runs act on it.
-        private static void RunWhileOpen(Action action, string formType, Action<Form> act)
-        {
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
-                    if (open != null)
-                    {
-                        timer.Stop();
-                        act(open);
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
-
-        // Runs action, answers the MessageBox it shows (Mono's MessageBoxForm) with the given button
-        // and returns the box's text.
-        private static string AnswerMessageBox(DialogResult answer, Action action)
-        {
-            string text = null;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box != null)
-                    {
-                        timer.Stop();
-                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        box.DialogResult = answer;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return text;
         }
     }
 }

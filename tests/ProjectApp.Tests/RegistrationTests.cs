@@ -31,7 +31,7 @@ namespace ProjectApp.Tests
                 Assert.Equal(BaseCom.Get1() + BaseCom.Get2(), form.Controls.Find("computerEd", true)[0].Text);
 
                 form.Controls.Find("regEd", true)[0].Text = "WRONG-CODE";
-                string message = CloseMessageBoxAfter(() => ((IButtonControl)form.Controls.Find("regButton", true)[0]).PerformClick());
+                string message = Dialogs.CloseMessageBoxAfter(() => ((IButtonControl)form.Controls.Find("regButton", true)[0]).PerformClick());
 
                 Assert.Equal("注册码错误，注册失败!", message);
                 Assert.True(form.Visible);
@@ -47,28 +47,6 @@ namespace ProjectApp.Tests
             // The machine code itself, pasted as the registration code, is not a licence.
             File.WriteAllText(licenseFile, BaseCom.Get1() + BaseCom.Get2());
             Assert.False(LicenseManager.DoValidateRegister());
-        }
-
-        // Runs action, closes the MessageBox it shows (Mono's MessageBoxForm) and returns its text.
-        private static string CloseMessageBoxAfter(Action action)
-        {
-            string text = null;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box != null)
-                    {
-                        timer.Stop();
-                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return text;
         }
     }
 }

@@ -15,27 +15,12 @@ using Xunit;
 namespace ProjectApp.Tests
 {
     // 工程汇总 and 导出省站XML on a scratch project copied from Template\ beside the exe.
-    public class SummaryTests : IDisposable
+    public class SummaryTests : ScratchProjectTests
     {
         private static readonly string[] SummedFiles = { "基础.xlsx", "地下室.xlsx", "桩基.xlsx", "框架.xlsx", "剪力墙.xlsx" };
-        private readonly string projectName = "E-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        private readonly string projectDir;
 
-        public SummaryTests()
+        public SummaryTests() : base("E-")
         {
-            projectDir = Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "User", projectName);
-            Directory.CreateDirectory(projectDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "Template")))
-            {
-                File.Copy(file, Path.Combine(projectDir, Path.GetFileName(file)));
-            }
-            Settings.Default.ExcelDir = projectName;
-        }
-
-        public void Dispose()
-        {
-            Settings.Default.Reset();
-            Directory.Delete(projectDir, true);
         }
 
         [Fact]
@@ -262,7 +247,7 @@ namespace ProjectApp.Tests
                     Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     if (box != null && answered.Add(box))
                     {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        texts.Add(Dialogs.MessageText(box));
                         box.Controls.OfType<Button>().First().PerformClick();
                     }
                 };
