@@ -841,7 +841,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B3")]
         public string ExplainAddressCell {
             get {
                 return ((string)(this["ExplainAddressCell"]));
@@ -853,7 +853,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B3")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B4")]
         public string ExplainRangeCell {
             get {
                 return ((string)(this["ExplainRangeCell"]));
@@ -865,7 +865,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B4")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B5")]
         public string ExplainStakeCell {
             get {
                 return ((string)(this["ExplainStakeCell"]));
@@ -877,7 +877,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B5")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B6")]
         public string ExplainBaseTypeCell {
             get {
                 return ((string)(this["ExplainBaseTypeCell"]));
@@ -889,7 +889,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B6")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B7")]
         public string ExplainFrameTypeCell {
             get {
                 return ((string)(this["ExplainFrameTypeCell"]));
@@ -901,7 +901,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B7")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B8")]
         public string ExplainBuildCell {
             get {
                 return ((string)(this["ExplainBuildCell"]));
@@ -913,7 +913,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B8")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B9")]
         public string ExplainBuildAreaCell {
             get {
                 return ((string)(this["ExplainBuildAreaCell"]));
@@ -925,7 +925,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B9")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B10")]
         public string ExplainPictureCell {
             get {
                 return ((string)(this["ExplainPictureCell"]));
@@ -937,7 +937,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B10")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B11")]
         public string ExplainRuleCell {
             get {
                 return ((string)(this["ExplainRuleCell"]));
@@ -949,7 +949,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B11")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B12")]
         public string ExplainFloorCell {
             get {
                 return ((string)(this["ExplainFloorCell"]));
@@ -961,7 +961,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B12")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B13")]
         public string ExplainNatureCell {
             get {
                 return ((string)(this["ExplainNatureCell"]));
@@ -973,7 +973,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B13")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B14")]
         public string ExplainDigCell {
             get {
                 return ((string)(this["ExplainDigCell"]));
@@ -985,7 +985,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B14")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B15")]
         public string ExplainConveyanceCell {
             get {
                 return ((string)(this["ExplainConveyanceCell"]));
@@ -997,7 +997,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B15")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B16")]
         public string ExplainPictureSumCell {
             get {
                 return ((string)(this["ExplainPictureSumCell"]));
@@ -1009,7 +1009,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B16")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B17")]
         public string ExplainFramePoleCell {
             get {
                 return ((string)(this["ExplainFramePoleCell"]));
@@ -1021,7 +1021,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B17")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B18")]
         public string ExplainFramePlankCell {
             get {
                 return ((string)(this["ExplainFramePlankCell"]));
@@ -1033,7 +1033,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B18")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B19")]
         public string ExplainWallHorizontalCell {
             get {
                 return ((string)(this["ExplainWallHorizontalCell"]));
@@ -1045,7 +1045,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B19")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B20")]
         public string ExplainWallVerticalCell {
             get {
                 return ((string)(this["ExplainWallVerticalCell"]));
@@ -1057,7 +1057,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B20")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B21")]
         public string ExplainWallPoleCell {
             get {
                 return ((string)(this["ExplainWallPoleCell"]));
@@ -1069,7 +1069,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B21")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B22")]
         public string ExplainWallPlankCell {
             get {
                 return ((string)(this["ExplainWallPlankCell"]));
@@ -1081,7 +1081,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B22")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B23")]
         public string ExplainWallDiaCell {
             get {
                 return ((string)(this["ExplainWallDiaCell"]));
@@ -1093,7 +1093,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B23")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B24")]
         public string ExplainFramePlankDiaCell {
             get {
                 return ((string)(this["ExplainFramePlankDiaCell"]));
@@ -1105,7 +1105,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B24")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B25")]
         public string ExplainOtherTieInCell {
             get {
                 return ((string)(this["ExplainOtherTieInCell"]));
@@ -1117,7 +1117,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B25")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B26")]
         public string ExplainBaseTieInCell {
             get {
                 return ((string)(this["ExplainBaseTieInCell"]));
@@ -1129,7 +1129,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B26")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B27")]
         public string ExplainFloorTieInCell {
             get {
                 return ((string)(this["ExplainFloorTieInCell"]));
@@ -1141,7 +1141,7 @@ namespace ProjectApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("B27")]
+        [global::System.Configuration.DefaultSettingValueAttribute("B28")]
         public string ExplainOtherExplainCell {
             get {
                 return ((string)(this["ExplainOtherExplainCell"]));

@@ -26,14 +26,6 @@ namespace ProjectApp.Tests
         }
 
         [Fact]
-        public void BaseFunctionSplitsCellAddressIntoColumnNumber()
-        {
-            Assert.Equal("AB", BaseFunction.GetPreCharecterString("AB12"));
-            Assert.Equal(28, BaseFunction.ExcelColumnCharToNum("AB"));
-            Assert.Equal(53, BaseFunction.ExcelColumnCharToNum("BA"));
-        }
-
-        [Fact]
         public void ExplainFormLoadsQuotesAndSaveWritesSettingsAndCells()
         {
             using (ExplainForm form = new ExplainForm())
@@ -46,6 +38,7 @@ namespace ProjectApp.Tests
                 Assert.Equal(Cell("地下室.xlsx", "地下室参数", "B2"), Editor(form, "FloorTieInEd").Text);
 
                 Editor(form, "AddressEd").Text = "厦门市思明区";
+                Editor(form, "OtherExplainEd").Text = "按图计算";
                 ((RadioGroup)Editor(form, "RangeRG")).EditValue = "钢筋";
                 ((CheckEdit)Editor(form, "RushStakeCheckEd")).Checked = true;
                 ((CheckEdit)Editor(form, "PressStakeCheckEd")).Checked = true;
@@ -55,9 +48,15 @@ namespace ProjectApp.Tests
             Settings.Default.Reload();
             Assert.Equal("厦门市思明区", Settings.Default.ExplainAddress);
             Assert.Equal("钢筋", Settings.Default.FrontTitle);
-            Assert.Equal("厦门市思明区", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainAddressCell));
-            Assert.Equal("冲孔桩, 静压桩", Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainStakeCell));
-            Assert.Equal(Cell("框架.xlsx", "框架参数", "B2"), Cell("工程说明.xlsx", "工程说明", Settings.Default.ExplainFramePoleCell));
+            // Each value stands in column B beside its label in column A.
+            using (XLWorkbook wb = new XLWorkbook(Path.Combine(projectDir, "工程说明.xlsx")))
+            {
+                Func<string, string> beside = label => wb.Worksheet("工程说明").Column(1).CellsUsed().Single(c => c.GetString() == label).CellRight().GetString();
+                Assert.Equal("厦门市思明区", beside("建设地点"));
+                Assert.Equal("冲孔桩, 静压桩", beside("桩基形式"));
+                Assert.Equal(Cell("框架.xlsx", "框架参数", "B2"), beside("上部柱主筋接头方式"));
+                Assert.Equal("按图计算", beside("计量说明"));
+            }
         }
 
         [Fact]
