@@ -318,7 +318,8 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// 二维数组（下标起点不论）逐格写入，单个值写入每个单元格；文字按Excel输入时一样识别数字
+        /// 二维数组（下标起点不论）逐格写入，单个值写入每个单元格；文字按Excel输入时一样识别数字，
+        /// 设为文本格式（@）的单元格则原样保留文字
         /// </summary>
         private void SetValues(object value)
         {
@@ -329,7 +330,16 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     for (int c = col1; c <= col2; c++)
                     {
-                        sheet.Cell(r, c).Value = values == null ? value : values[values.GetLowerBound(0) + r - row1, values.GetLowerBound(1) + c - col1];
+                        IXLCell cell = sheet.Cell(r, c);
+                        object v = values == null ? value : values[values.GetLowerBound(0) + r - row1, values.GetLowerBound(1) + c - col1];
+                        if (v is string && (cell.Style.NumberFormat.NumberFormatId == 49 || cell.Style.NumberFormat.Format == "@"))
+                        {
+                            cell.SetValue((string)v);
+                        }
+                        else
+                        {
+                            cell.Value = v;
+                        }
                     }
                 }
             }

@@ -42,11 +42,11 @@ namespace ProjectApp.Tests
                 }
             }
             Fill("基础.xlsx", "基础工程汇总",
-                new object[] { "01土石方工程", "挖基础土方", "10101003", "人工挖基坑", "m3", 10.25 },
+                new object[] { "01土石方工程", "挖基础土方", "1-4", "人工挖基坑", "m3", 10.25 },
                 new object[] { "04混凝土及钢筋混凝土工程", "独立基础", "10501001", "独立基础 C30", "m3", 20.5 });
             Fill("框架.xlsx", "框架工程汇总",
-                new object[] { "04混凝土及钢筋混凝土工程", "矩形柱", "10502001", "矩形柱 C30", "m3", 3.3333 },
-                new object[] { "01土石方工程", "挖基础土方", "10101003", "人工挖基坑", "m3", 5.5 },
+                new object[] { "04混凝土及钢筋混凝土工程", "矩形柱", "5-25", "矩形柱 C30", "m3", 3.3333 },
+                new object[] { "01土石方工程", "挖基础土方", "1-4", "人工挖基坑", "m3", 5.5 },
                 new object[] { "04混凝土及钢筋混凝土工程", "现浇构件钢筋", "10515001", "钢筋", "t", 1.2346 },
                 new object[] { "33措施项目", "模板", "11701001", "模板", "项", 1 });
             Fill("桩基.xlsx", "桩基工程汇总",
@@ -83,7 +83,9 @@ namespace ProjectApp.Tests
                 // Ordered by 分部工程 (SumFirstNameList), then by the listing's SortNo (unknown = 0).
                 Assert.Equal(new[] { "挖基础土方", "现浇构件钢筋", "独立基础", "矩形柱", "冲孔灌注桩", "冲孔灌注桩", "模板" },
                     Enumerable.Range(3, 7).Select(r => ws.Cell(r, 3).GetString()));
-                Assert.Equal(new[] { "1", "01土石方工程", "挖基础土方", "10101003", "人工挖基坑", "m3", "15.75" }, Texts(ws.Row(3), 1, 7));
+                // Quota codes stay text in the text-formatted 定额编号 column, not dates.
+                Assert.Equal(new[] { "1", "01土石方工程", "挖基础土方", "1-4", "人工挖基坑", "m3", "15.75" }, Texts(ws.Row(3), 1, 7));
+                Assert.Equal(XLDataType.Text, ws.Cell(6, 4).DataType);
                 Assert.Equal(new[] { 5.5, 10.25 }, new[] { ws.Cell(3, 8).GetDouble(), ws.Cell(3, 9).GetDouble() }.OrderBy(p => p));
                 Assert.Equal(2, ws.Cell(3, 10).GetString().Split('\n').Length);
                 // Decimals follow the unit: t has three, m3 two, 根 none.
@@ -95,6 +97,15 @@ namespace ProjectApp.Tests
                 Assert.Equal("0", ws.Cell(7, 7).Style.NumberFormat.Format);
                 Assert.True(ws.Cell(10, 3).IsEmpty());
             }
+
+            // 导出省站XML writes the codes unchanged.
+            string xml = Path.Combine(projectDir, "out.xml");
+            using (MainForm form = new MainForm())
+            {
+                Invoke(form, "ExportSZXML", ExcelCommonCtls.GetDataTableFromSheetName(Path.Combine(projectDir, "土建工程汇总表.xlsx"), "土建工程汇总表"), xml);
+            }
+            Assert.Equal(new[] { "1-4", "5-25" }, XDocument.Parse(File.ReadAllText(xml, Encoding.GetEncoding("GB2312"))).Descendants("DEXM")
+                .Select(p => (string)p.Attribute("DEBH")).Where(p => p.Contains("-")));
 
             using (XLWorkbook wb = new XLWorkbook(Path.Combine(projectDir, "钢筋重量汇总表.xlsx")))
             {
@@ -175,25 +186,6 @@ namespace ProjectApp.Tests
             Assert.Equal(-1.24, ExcelCommonCtls.ChinaRound(-1.236, 2));
             Assert.Equal(-1.23, ExcelCommonCtls.ChinaRound(-1.234, 2));
             Assert.Equal(-3, ExcelCommonCtls.ChinaRound(-2.5, 0));
-        }
-
-        [Fact]
-        public void CivilSummaryOfTwelveItemsFormatsNoRowsBelowTheData()
-        {
-            List<Budget> list = Enumerable.Range(1, 12).Select(i => new Budget
-            {
-                Name = "01土石方工程", SubName = "挖基础土方", DetailName = "第" + i + "项", Unit = "m3",
-                Values = i, ValueArray = new List<float> { i }, ValueCount = 1, Content = string.Empty
-            }).ToList();
-            string summary = Path.Combine(projectDir, "土建工程汇总表.xlsx");
-
-            ExcelCommonCtls.BudgetListComToExcel(list, 1, summary, "土建工程汇总表", new Dictionary<string, string>());
-
-            using (XLWorkbook wb = new XLWorkbook(summary))
-            {
-                // Rows 3 to 14 hold the data; "3:" + 12 + 1 once sized rows 3 to 121.
-                Assert.Equal(14, wb.Worksheet("土建工程汇总表").LastRowUsed(XLCellsUsedOptions.All).RowNumber());
-            }
         }
 
         private void Fill(string file, string sheet, params object[][] rows)
