@@ -639,6 +639,9 @@ namespace ProjectApp {
                         } else {
                             Application.Exit();
                         }
+                    } else {
+                        InitTreeList(); //初始treelist的节点
+                        SetOrderNames();
                     }
                 }
             } else {

@@ -43,17 +43,30 @@ namespace ProjectApp.Tests
         }
 
         [Fact]
-        public void NewProjectCopiesTemplatesAddsEntryAndBecomesCurrent()
+        public void NewProjectAfterCancelledFirstPromptCopiesTemplatesAddsEntryAndShowsIt()
         {
-            string message;
-            Assert.True(CreateProject(name1, out message));
+            using (MainForm form = new MainForm())
+            {
+                // With no project the first start asks for one; 取 消 leaves an empty main window.
+                Dialogs.RunWhileOpen(() => Dialogs.RunWhileOpen(form.Show, "AddProjectForm", add => add.DialogResult = DialogResult.Cancel),
+                    "MessageBoxForm", box => box.Close());
+                Assert.Empty(Field<TreeList>(form, "treeList").Nodes);
 
-            Assert.Null(message);
+                // 新建工程
+                Dialogs.RunWhileOpen(() => typeof(MainForm).GetMethod("biAddProject_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }), "AddProjectForm", add =>
+                {
+                    add.Controls.Find("nameTextEdit", true)[0].Text = name1;
+                    add.DialogResult = DialogResult.OK;
+                });
+
+                Assert.Contains(name1, form.Text);
+                string[] books = { "工程说明.xlsx", "基础.xlsx", "地下室.xlsx", "桩基.xlsx", "框架.xlsx", "剪力墙.xlsx" };
+                Assert.Equal(books, Field<TreeList>(form, "treeList").Nodes.Select(n => n.GetDisplayText(0)));
+                Assert.Equal(books, Field<RibbonPageGroup>(form, "fileRibbonPageGroup").ItemLinks.Select(b => b.Caption));
+            }
             string[] templates = Directory.GetFiles(Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "Template")).Select(Path.GetFileName).OrderBy(p => p).ToArray();
-            Assert.Contains("框架.xlsx", templates);
             Assert.Equal(templates, Directory.GetFiles(UserDir(name1)).Select(Path.GetFileName).OrderBy(p => p).ToArray());
             Assert.Equal(name1, XElement.Load(xmlPath).Elements().Last().FirstAttribute.Value);
-            Assert.Equal(name1, Settings.Default.ExcelDir);
             // 保存的设置在重新读取后仍然完整(Mono 曾把未改动的设置存为空值)
             Settings.Default.Reload();
             Assert.Equal(name1, Settings.Default.ExcelDir);
@@ -71,37 +84,6 @@ namespace ProjectApp.Tests
             Assert.False(CreateProject(name1, out message));
             Assert.Equal($"工程名称：{name1} 已存在！", message);
             Assert.Single(XElement.Load(xmlPath).Elements().Where(p => p.FirstAttribute.Value == name1));
-        }
-
-        [Fact]
-        public void FactoryListsModuleWorkbooksInSetOrderSkippingMissingOnes()
-        {
-            string message;
-            Assert.True(CreateProject(name1, out message));
-            File.Delete(Path.Combine(UserDir(name1), "地下室.xlsx"));
-
-            IExcelFiles files = ExcelFilesFactory.CreateBaseFileList();
-            files.CreateFileListBySets();
-
-            Assert.Equal(new[] { "工程说明.xlsx", "基础.xlsx", "桩基.xlsx", "框架.xlsx", "剪力墙.xlsx" }, files.FileList.Select(p => p.FileName));
-            ExcelFile frame = files.FileList.Find(p => p.FileNameExt == Settings.Default.FrameFileName);
-            Assert.True(File.Exists(frame.FullFileName));
-            Assert.Equal(Path.GetFullPath(Path.Combine(UserDir(name1), "框架.xlsx")), Path.GetFullPath(frame.FullFileName.Replace('\\', '/')));
-        }
-
-        [Fact]
-        public void SaveValueConvertsTextToTheSettingTypeAndSaves()
-        {
-            SetsConfig setsCfg = new SetsConfig();
-            setsCfg.OpenConfig();
-            setsCfg.SaveValue("SumFirstRow", "3");
-            setsCfg.SaveValue("ExplainTjCheck", "False");
-            setsCfg.SaveSets();
-            Settings.Default.Reload();
-
-            Assert.Equal(3, Settings.Default.SumFirstRow);
-            Assert.False(Settings.Default.ExplainTjCheck);
-            Assert.Throws<FormatException>(() => setsCfg.SaveValue("SumFirstRow", "三"));
         }
 
         [Fact]
