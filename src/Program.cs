@@ -23,9 +23,13 @@ namespace ProjectApp
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             if (LicenseManager.DoValidateRegister())
+            {
                 Application.Run(new MainForm());
+            }
             else
+            {
                 Application.Run(new RegForm());
+            }
         }
     }
 

@@ -13,12 +13,12 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-    public enum DockingViewStyle { Default, Light }
+    public enum DockingViewStyle { Light }
 }
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -191,9 +191,9 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013 }
+    public enum RibbonControlStyle { Office2010 }
 
-    public enum RibbonPageCategoryAlignment { Default, Left, Right }
+    public enum RibbonPageCategoryAlignment { Right }
 
     public class RibbonForm : XtraForm
     {

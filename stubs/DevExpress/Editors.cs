@@ -10,9 +10,9 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { NoBorder }
 
-    public enum StyleIndeterminate { Checked, Unchecked, Inactive, Grayed }
+    public enum StyleIndeterminate { Unchecked }
 
     public class RadioGroupItem
     {
@@ -23,7 +23,8 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public object Value { get; set; }
-        public string Description { get; set; }
+        // 单选按钮上显示的文字
+        internal string Description { get; }
     }
 }
 
@@ -241,7 +242,8 @@ namespace DevExpress.XtraEditors
             Properties.Changed = CreateButtons;
         }
 
-        public event EventHandler EditValueChanged;
+        // 选择变化时通知工具条上的编辑项
+        internal event EventHandler EditValueChanged;
 
         public RepositoryItemRadioGroup Properties { get; }
         public IStyleController StyleController { get; set; }

@@ -11,7 +11,7 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutVisibility { Always, Never }
 
     public struct Padding
     {
@@ -32,7 +32,7 @@ namespace DevExpress.XtraLayout.Utils
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum SizeConstraintsType { Custom }
 
     public class OptionsItemText
     {

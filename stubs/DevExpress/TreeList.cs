@@ -117,7 +117,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList
 {
-    public enum DrawFocusRectStyle { None, RowFocus, CellFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { None }
 
     public class NodeEventArgs : EventArgs
     {

@@ -8,13 +8,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { True, False }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Center, Far }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { Numeric }
 
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipType { SuperTip }
 
     public class FormatInfo
     {

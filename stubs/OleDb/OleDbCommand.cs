@@ -4,7 +4,8 @@ namespace System.Data.OleDb
 {
     public class OleDbCommand
     {
-        public OleDbConnection Connection { get; set; }
+        // 由 OleDbConnection.CreateCommand 设定，OleDbDataAdapter 从中读工作簿
+        internal OleDbConnection Connection { get; set; }
 
         public string CommandText { get; set; }
     }

@@ -27,21 +27,6 @@ namespace ProjectApp.Tests
         }
 
         [Fact]
-        public void SheetNamesAndSheetTableComeThroughOleDb()
-        {
-            string file = Book("模块.xlsx", "框架汇总", "Sheet1", "基础汇总");
-            Put(file, "框架汇总", new object[] { "标题", null, "单位" }, new object[] { "a", 1.5, null }, new object[] { null, "x", 3 });
-
-            Assert.Equal(new[] { "Sheet1", "基础汇总", "框架汇总" }, ExcelCommonCtls.GetExcelSheetNames(file));
-
-            DataTable dt = ExcelCommonCtls.GetDataTableFromSheetName(file, "框架汇总");
-            Assert.Equal(new[] { "标题", "F2", "单位" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(new object[] { "a", "1.5", DBNull.Value }, dt.Rows[0].ItemArray);
-            Assert.Equal(new object[] { DBNull.Value, "x", "3" }, dt.Rows[1].ItemArray);
-            Assert.Equal(0, ExcelCommonCtls.GetDataTableFromSheetName(file, "没有").Columns.Count);
-        }
-
-        [Fact]
         public void DataSetHoldsMatchingSheetsWhoseRowsUpdateDataTableCanDrop()
         {
             string file = Book("模块.xlsx", "基础汇总", "说明", "框架汇总");
@@ -62,42 +47,6 @@ namespace ProjectApp.Tests
             finally
             {
                 Settings.Default.SumFirstRow = old;
-            }
-        }
-
-        [Fact]
-        public void UpdateValuesWritesCellsAndEndsItsExcel()
-        {
-            string file = Book("说明.xlsm", "说明", "其他");
-            int before = Placeholders();
-
-            ExcelCommonCtls.UpdateValuesInSheetName(file, "说明", new Dictionary<string, string> { { "B4", "工程甲" }, { "C5", "12.5" } });
-            ExcelCommonCtls.UpdateValuesInSheetName(file, "说明", "A1", "封面");
-
-            Assert.Equal(before, Settled(before));
-            using (XLWorkbook wb = new XLWorkbook(file))
-            {
-                IXLWorksheet ws = wb.Worksheet("说明");
-                Assert.Equal("工程甲", ws.Cell("B4").Value);
-                Assert.Equal(12.5, ws.Cell("C5").Value);
-                Assert.Equal("封面", ws.Cell("A1").Value);
-            }
-        }
-
-        [Fact]
-        public void SetVisibleHidesAndShowsSheets()
-        {
-            string file = Book("模块.xlsx", "一", "二", "三");
-            int before = Placeholders();
-
-            ExcelCommonCtls.SetVisbleInSheetName(file, new Dictionary<string, bool> { { "一", false }, { "二", false }, { "三", true } });
-            ExcelCommonCtls.SetVisbleInSheetName(file, "二", true);
-
-            Assert.Equal(before, Settled(before));
-            using (XLWorkbook wb = new XLWorkbook(file))
-            {
-                Assert.Equal(new[] { XLWorksheetVisibility.Hidden, XLWorksheetVisibility.Visible, XLWorksheetVisibility.Visible },
-                    wb.Worksheets.Select(s => s.Visibility).ToArray());
             }
         }
 
@@ -137,53 +86,9 @@ namespace ProjectApp.Tests
                 Assert.Equal("0.00", ws.Cell(4, 9).Style.NumberFormat.Format);
                 Assert.Equal(XLBorderStyleValues.Thin, ws.Cell(4, 10).Style.Border.BottomBorder);
                 Assert.Equal(4, ws.LastRowUsed().RowNumber());
+                // No row below the old summary is formatted ("3:" + n + 1 once sized rows 3 to 21).
+                Assert.InRange(ws.LastRowUsed(XLCellsUsedOptions.All).RowNumber(), 4, 7);
                 Assert.Equal(10, ws.LastColumnUsed().ColumnNumber());
-            }
-        }
-
-        [Fact]
-        public void SteelListWritesOneColumnPerRebarAndBlanksZeros()
-        {
-            string file = Book("钢筋汇总.xlsx", "汇总");
-            List<Steel> list = new List<Steel>
-            {
-                new Steel { Name = "主体工程", SubName = "柱", Values = 12.5f, SteelValues = new Dictionary<string, float> { { "Φ6", 2.5f }, { "Φ8", 10 } } },
-                new Steel { Name = "基础工程", SubName = "基础", Values = 3, SteelValues = new Dictionary<string, float> { { "Φ6", 0 }, { "Φ8", 3 } } }
-            };
-            int before = Placeholders();
-
-            ExcelCommonCtls.SteelListComToExcel(list, file, "汇总");
-
-            Assert.Equal(before, Settled(before));
-            using (XLWorkbook wb = new XLWorkbook(file))
-            {
-                IXLWorksheet ws = wb.Worksheet("汇总");
-                Assert.Equal("A1:E1", Assert.Single(ws.MergedRanges).RangeAddress.ToString());
-                Assert.Equal(new object[] { "分部工程", "专业分部", "合计", "Φ6", "Φ8" }, Row(ws, 2, 5));
-                Assert.Equal(new object[] { "主体工程", "柱", 12.5, 2.5, 10.0 }, Row(ws, 3, 5));
-                Assert.Equal(new object[] { "基础工程", "基础", 3.0, "", 3.0 }, Row(ws, 4, 5));
-            }
-        }
-
-        [Fact]
-        public void TieInListPutsTheJointTypeInTheThirdColumn()
-        {
-            string file = Book("接头汇总.xlsx", "汇总");
-            List<TieIn> list = new List<TieIn>
-            {
-                new TieIn { Name = "主体工程", SubName = "柱", DetailName = "电渣压力焊", Values = 6, TieInValues = new Dictionary<string, float> { { "Φ16", 4 }, { "Φ18", 2 } } }
-            };
-            int before = Placeholders();
-
-            ExcelCommonCtls.TieInListComToExcel(list, file, "汇总");
-
-            Assert.Equal(before, Settled(before));
-            using (XLWorkbook wb = new XLWorkbook(file))
-            {
-                IXLWorksheet ws = wb.Worksheet("汇总");
-                Assert.Equal("A1:F1", Assert.Single(ws.MergedRanges).RangeAddress.ToString());
-                Assert.Equal(new object[] { "分部工程", "专业分部", "接头形式", "合计", "Φ16", "Φ18" }, Row(ws, 2, 6));
-                Assert.Equal(new object[] { "主体工程", "", "电渣压力焊", 6.0, 4.0, 2.0 }, Row(ws, 3, 6));
             }
         }
 

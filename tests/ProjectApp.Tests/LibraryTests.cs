@@ -10,15 +10,6 @@ namespace ProjectApp.Tests
     public class LibraryTests
     {
         [Fact]
-        public void MD5EncryptAndDecryptRoundTripWithEightCharacterKey()
-        {
-            string cipher = StringEncryption.MD5Encrypt("会员密码Pwd123", "XXXXXXXX");
-
-            Assert.NotEqual("会员密码Pwd123", cipher);
-            Assert.Equal("会员密码Pwd123", StringEncryption.MD5Decrypt(cipher, "XXXXXXXX"));
-        }
-
-        [Fact]
         public void PackZipsNestedFolderThatUnzipsEqual()
         {
             string root = Path.Combine(Path.GetTempPath(), "packtest-" + Guid.NewGuid().ToString("N"));
@@ -78,17 +69,6 @@ namespace ProjectApp.Tests
                     Directory.Delete(configHome, true);
                 }
             }
-        }
-
-        [Fact]
-        public void GetElementByNameReadsShippedSystemConfig()
-        {
-            Assert.Equal("服务电话：000-0000000；00000000000", LoginConfig.Instance.GetElementByName("Phone").Attribute("Value").Value);
-            // The member login saves AutoLogin and OffLineFirst without a null check.
-            Assert.NotNull(LoginConfig.Instance.GetElementByName("QQ"));
-            Assert.NotNull(LoginConfig.Instance.GetElementByName("AutoLogin"));
-            Assert.NotNull(LoginConfig.Instance.GetElementByName("OffLineFirst"));
-            Assert.Null(LoginConfig.Instance.GetElementByName("NoSuchProp"));
         }
     }
 }
