@@ -88,7 +88,8 @@ namespace ProjectApp.Base
                 }
                 if (filesPaths.Count > 0)
                 {
-                    var zipOutputStream = new ZipOutputStream(File.Create(strZipPath));
+                    using (var zipOutputStream = new ZipOutputStream(File.Create(strZipPath)))
+                    {
                     zipOutputStream.SetLevel(intZipLevel);
                     zipOutputStream.Password = strPassword;
                     for (int i = 0; i < filesPaths.Count; i++)
@@ -112,8 +113,9 @@ namespace ProjectApp.Base
                             }
                             else
                             {
-                                var fileStream = new FileStream(lastChar.ToString(), FileMode.Open,
-              FileAccess.ReadWrite, FileShare.ReadWrite);
+                                using (var fileStream = new FileStream(lastChar.ToString(), FileMode.Open,
+              FileAccess.Read, FileShare.ReadWrite))
+                                {
                                 var buffer = new byte[fileStream.Length];
                               
                                 fileStream.Read(buffer, 0, buffer.Length);
@@ -121,7 +123,7 @@ namespace ProjectApp.Base
                                   lastChar.Replace(strZipTopDirectoryPath, string.Empty);
                                 if (strFilesName.StartsWith(string.Empty))
                                 {
-                                    strFilesName = strFilesName.Substring(0);
+                                    strFilesName = strFilesName.Substring(1);
                                 }
                                 var zipEntry = new ZipEntry(strFilesName);
                                 zipEntry.DateTime = DateTime.Now;
@@ -129,6 +131,7 @@ namespace ProjectApp.Base
                                 zipOutputStream.Write(buffer, 0, buffer.Length);
                                 fileStream.Close();
                                 fileStream.Dispose();
+                                }
                             }
                         }
                         catch (Exception e)
@@ -147,6 +150,7 @@ namespace ProjectApp.Base
                     zipOutputStream.Finish();
                     zipOutputStream.Close();
                     return true;
+                    }
                 }
                 else
                 {
@@ -155,6 +159,7 @@ namespace ProjectApp.Base
             }
             catch (Exception e)
             {
+                sErrorInfo = e.Message;
                 MessageBox.Show("创建压缩包出错，请联系管理员！", "提示");
                 return false;
             }

@@ -353,10 +353,6 @@ namespace ProjectApp.Base
 
             if (systemConfigXElement != null)
             {
-                systemConfigXElement.RemoveAll();
-                var fileName = GetPathByConfigFileName(systemConfigName);
-                systemConfigXElement = XElement.Load(fileName);
-
                 //遍历所有SYSDEF下的节点，通过PropName判断获取
                 foreach (XElement xe in systemConfigXElement.Elements("SYSDEF").Elements())
                 {
@@ -434,6 +430,9 @@ namespace ProjectApp.Base
                     {
                         userInfoRootXElement.Add(userXElement);
                     }
+                    //列表与XML同序，下次保存的序号仍指向同一用户
+                    userInfoList.RemoveAt(userIndex);
+                    userInfoList.Insert(0, userInfo);
                 }
             }
             else

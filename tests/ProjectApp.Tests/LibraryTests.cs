@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 using ProjectApp.Base;
 using ProjectApp.Member;
@@ -68,6 +70,27 @@ namespace ProjectApp.Tests
                 {
                     Directory.Delete(configHome, true);
                 }
+            }
+        }
+        [Fact]
+        public void LoginConfigSavesAnElementEditedBeforeAnotherIsLookedUp()
+        {
+            // A fresh instance, so that the singleton's tree stays as other tests expect.
+            LoginConfig config = (LoginConfig)Activator.CreateInstance(typeof(LoginConfig), true);
+            string system = config.GetPathByConfigFileName("SystemConfig.stb");
+            string oldSystem = File.ReadAllText(system);
+            try
+            {
+                config.GetElementByName("AutoLogin").SetAttributeValue("Value", "是");
+                config.GetElementByName("OffLineFirst").SetAttributeValue("Value", "是");
+                config.SaveSystemConfig();
+                var props = XElement.Load(system).Descendants("Prop").ToDictionary(e => (string)e.Attribute("PropName"), e => (string)e.Attribute("Value"));
+                Assert.Equal("是", props["AutoLogin"]);
+                Assert.Equal("是", props["OffLineFirst"]);
+            }
+            finally
+            {
+                File.WriteAllText(system, oldSystem);
             }
         }
     }

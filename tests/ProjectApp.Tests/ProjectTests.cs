@@ -147,6 +147,9 @@ namespace ProjectApp.Tests
             string stb = Path.Combine(DsAssembly.CurrentAssemblyFolderPath, "Config", "SystemConfig.stb");
             string stbText = File.ReadAllText(stb);
             File.WriteAllText(stb, stbText.Replace("000-0000000", "0592-1234567").Replace("100000001", "123456789"));
+            // The program reads SystemConfig.stb once per run: start this one afresh.
+            FieldInfo instance = typeof(LoginConfig).GetField("loginConfig", BindingFlags.NonPublic | BindingFlags.Static);
+            instance.SetValue(null, null);
             try
             {
                 using (MainForm form = new MainForm())
@@ -162,6 +165,7 @@ namespace ProjectApp.Tests
             finally
             {
                 File.WriteAllText(stb, stbText);
+                instance.SetValue(null, null);
             }
         }
 
