@@ -263,11 +263,13 @@ namespace ProjectApp.Member
                 FHttpWebRequest.Proxy = proxy;
 
                 try {
-                    if (FHttpWebRequest.GetResponse().ToString() == string.Empty) {
+                    using (WebResponse response = FHttpWebRequest.GetResponse()) {
+                    if (response.ToString() == string.Empty) {
                         MessageBox.Show("连接失败", "测试连接");
                     } else {
                         MessageBox.Show("连接成功", "测试连接");
                         SaveProxyInfo();
+                    }
                     }
                 } catch (Exception ) {
                     MessageBox.Show("连接失败", "测试连接");
