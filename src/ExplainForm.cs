@@ -324,11 +324,13 @@ namespace ProjectApp
             setsCfg.SaveValue("ExplainAddressCell", AddressCell);
             setsCfg.SaveValue("ExplainRangeCell", RangeCell);
             setsCfg.SaveValue("ExplainBaseTypeCell", BaseTypeCell);
+            setsCfg.SaveValue("ExplainFrameTypeCell", FrameTypeCell);
             setsCfg.SaveValue("ExplainBuildCell", BuildCell);
             setsCfg.SaveValue("ExplainBuildAreaCell", BuildAreaCell);
             setsCfg.SaveValue("ExplainPictureCell", PictureCell);
             setsCfg.SaveValue("ExplainRuleCell", RuleCell);
             setsCfg.SaveValue("ExplainFloorCell", FloorCell);
+            setsCfg.SaveValue("ExplainNatureCell", NatureCell);
             setsCfg.SaveValue("ExplainDigCell", DigCell);
             setsCfg.SaveValue("ExplainStakeCell", StakeCell);
             setsCfg.SaveValue("ExplainConveyanceCell", ConveyanceCell);
@@ -344,6 +346,7 @@ namespace ProjectApp
             setsCfg.SaveValue("ExplainBaseTieInCell", BaseTieInCell);
             setsCfg.SaveValue("ExplainFloorTieInCell", FloorTieInCell);
             setsCfg.SaveValue("ExplainOtherExplainCell", OtherExplainCell);
+            setsCfg.SaveValue("ExplainPictureSumCell", PictureSumCell);
 
             // Each cell address becomes a dictionary key. Two settings holding the same address,
             // or a null address, make Add throw. That happens after the SaveValue calls but before

@@ -42,12 +42,16 @@ namespace ProjectApp.Tests
                 ((RadioGroup)Editor(form, "RangeRG")).EditValue = "钢筋";
                 ((CheckEdit)Editor(form, "RushStakeCheckEd")).Checked = true;
                 ((CheckEdit)Editor(form, "PressStakeCheckEd")).Checked = true;
+                Editor(form, "FrameTypeCellEd").Text = "D7";
+                Editor(form, "NatureCellEd").Text = "D13";
+                Editor(form, "PictureSumCellEd").Text = "D16";
                 Assert.Equal("工程设置保存成功!", Dialogs.CloseMessageBoxAfter(() => ((IButtonControl)Editor(form, "SaveButton")).PerformClick()));
             }
 
             Settings.Default.Reload();
             Assert.Equal("厦门市思明区", Settings.Default.ExplainAddress);
             Assert.Equal("钢筋", Settings.Default.FrontTitle);
+            Assert.Equal(new[] { "D7", "D13", "D16" }, new[] { Settings.Default.ExplainFrameTypeCell, Settings.Default.ExplainNatureCell, Settings.Default.ExplainPictureSumCell });
             // Each value stands in column B beside its label in column A.
             using (XLWorkbook wb = new XLWorkbook(Path.Combine(projectDir, "工程说明.xlsx")))
             {
