@@ -439,8 +439,15 @@ namespace ProjectApp
                     killAttemps++;
                     if (killAttemps < 5)
                     {
-                        Process excelProcess = Process.GetProcessById(excelCtl.ProcessId);
-                        excelProcess.Kill();
+                        try
+                        {
+                            Process excelProcess = Process.GetProcessById(excelCtl.ProcessId);
+                            excelProcess.Kill();
+                        }
+                        catch (ArgumentException)
+                        {
+                            //Excel进程未启动或已退出
+                        }
                         Thread.Sleep(1000);
                         continue;
                     }

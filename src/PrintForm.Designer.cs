@@ -176,7 +176,14 @@ namespace ProjectApp
 
 						if (j < 10)
 						{
-							Process.GetProcessById(excelCommonCtls.ProcessId).Kill();
+							try
+							{
+								Process.GetProcessById(excelCommonCtls.ProcessId).Kill();
+							}
+							catch (ArgumentException)
+							{
+								//Excel进程未启动或已退出
+							}
 							System.Threading.Thread.Sleep(1000);
 						}
 						else
