@@ -118,13 +118,13 @@ namespace ProjectApp
         /// </summary>
         public static List<SheetCellValue> GetValuesInSheetName(string fullFileName, string sheetName, List<SheetCellValue> nameList)
         {
+            int lpdwProcessId = 0;
             try
             {
                 List<SheetCellValue> list = new List<SheetCellValue>();
                 Microsoft.Office.Interop.Excel.ApplicationClass excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 //加入以下两句话的目的是为了让后面的excel.quit()能够真正的关闭指定的excel对象
-                int lpdwProcessId;
                 GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out lpdwProcessId);
 
                 System.Reflection.Missing Nothing = System.Reflection.Missing.Value;
@@ -143,9 +143,8 @@ namespace ProjectApp
                     list.Add(v);
                 }
 
-                // Cleanup order is workbook, then Workbooks collection, then the application, and
-                // the process kill comes last. If an exception is thrown before this point, the
-                // hidden Excel process is left running.
+                // Cleanup order is workbook, then Workbooks collection, then the application; the
+                // process kill comes last, in finally, so a failed call leaves no hidden Excel.
                 sh = null;
                 wb.Close(false, Nothing, Nothing);
                 Marshal.ReleaseComObject(wb);
@@ -157,14 +156,15 @@ namespace ProjectApp
                 Marshal.ReleaseComObject(excel);
                 excel = null;
 
-                // Kill runs after Quit. If the process has already exited by then, GetProcessById
-                // throws ArgumentException.
-                Process.GetProcessById(lpdwProcessId).Kill();
                 return list;
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                KillProcess(lpdwProcessId);
             }
         }
 
@@ -173,6 +173,7 @@ namespace ProjectApp
         /// </summary>
         public static void UpdateValuesInSheetName(string fullFileName, string sheetName, Dictionary<string, string> nameList)
         {
+            int lpdwProcessId = 0;
             try
             {
                 System.Reflection.Missing Nothing = System.Reflection.Missing.Value;
@@ -180,7 +181,6 @@ namespace ProjectApp
                 Microsoft.Office.Interop.Excel.ApplicationClass excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 //加入以下两句话的目的是为了让后面的excel.quit()能够真正的关闭指定的excel对象
-                int lpdwProcessId;
                 GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out lpdwProcessId);
 
                 Microsoft.Office.Interop.Excel.Workbooks wbs = excel.Workbooks;
@@ -209,13 +209,14 @@ namespace ProjectApp
                 excel.Quit();
                 Marshal.ReleaseComObject(excel);
                 excel = null;
-
-                Process.GetProcessById(lpdwProcessId).Kill();
-
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                KillProcess(lpdwProcessId);
             }
         }
 
@@ -224,6 +225,7 @@ namespace ProjectApp
         /// </summary>
         public static void UpdateValuesInSheetName(string fullFileName, string sheetName, string cellName, string value)
         {
+            int lpdwProcessId = 0;
             try
             {
                 System.Reflection.Missing Nothing = System.Reflection.Missing.Value;
@@ -231,7 +233,6 @@ namespace ProjectApp
                 Microsoft.Office.Interop.Excel.ApplicationClass excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 //加入以下两句话的目的是为了让后面的excel.quit()能够真正的关闭指定的excel对象
-                int lpdwProcessId;
                 GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out lpdwProcessId);
 
                 Microsoft.Office.Interop.Excel.Workbooks wbs = excel.Workbooks;
@@ -255,13 +256,14 @@ namespace ProjectApp
                 excel.Quit();
                 Marshal.ReleaseComObject(excel);
                 excel = null;
-
-                Process.GetProcessById(lpdwProcessId).Kill();
-
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                KillProcess(lpdwProcessId);
             }
         }
 
@@ -271,6 +273,7 @@ namespace ProjectApp
         /// </summary>
         public static void SetVisbleInSheetName(string fullFileName, Dictionary<string, bool> sheetList)
         {
+            int lpdwProcessId = 0;
             try
             {
                 System.Reflection.Missing Nothing = System.Reflection.Missing.Value;
@@ -278,7 +281,6 @@ namespace ProjectApp
                 Microsoft.Office.Interop.Excel.ApplicationClass excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 //加入以下两句话的目的是为了让后面的excel.quit()能够真正的关闭指定的excel对象
-                int lpdwProcessId;
                 GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out lpdwProcessId);
 
                 Microsoft.Office.Interop.Excel.Workbooks wbs = excel.Workbooks;
@@ -313,12 +315,14 @@ namespace ProjectApp
                 excel.Quit();
                 Marshal.ReleaseComObject(excel);
                 excel = null;
-
-                Process.GetProcessById(lpdwProcessId).Kill();
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                KillProcess(lpdwProcessId);
             }
         }
 
@@ -327,6 +331,7 @@ namespace ProjectApp
         /// </summary>
         public static void SetVisbleInSheetName(string fullFileName, string sheetName, bool isVisible)
         {
+            int lpdwProcessId = 0;
             try
             {
                 System.Reflection.Missing Nothing = System.Reflection.Missing.Value;
@@ -334,7 +339,6 @@ namespace ProjectApp
                 Microsoft.Office.Interop.Excel.ApplicationClass excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 //加入以下两句话的目的是为了让后面的excel.quit()能够真正的关闭指定的excel对象
-                int lpdwProcessId;
                 GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out lpdwProcessId);
 
                 Microsoft.Office.Interop.Excel.Workbooks wbs = excel.Workbooks;
@@ -364,12 +368,14 @@ namespace ProjectApp
                 excel.Quit();
                 Marshal.ReleaseComObject(excel);
                 excel = null;
-
-                Process.GetProcessById(lpdwProcessId).Kill();
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                KillProcess(lpdwProcessId);
             }
         }
 
@@ -421,6 +427,25 @@ namespace ProjectApp
         public static extern int GetWindowThreadProcessId(IntPtr hwnd, out int ID);
 
         /// <summary>
+        /// 结束指定的Excel进程，在Quit之后、也在出错之后。尚未启动或进程已退出时什么也不做
+        /// </summary>
+        private static void KillProcess(int processId)
+        {
+            if (processId == 0)
+            {
+                return;
+            }
+            try
+            {
+                Process.GetProcessById(processId).Kill();
+            }
+            catch (ArgumentException)
+            {
+                //进程已退出
+            }
+        }
+
+        /// <summary>
         /// Holds the id of the Excel process that this instance last started for preview or print.
         /// </summary>
         public int ProcessId { get; set; }
@@ -468,7 +493,7 @@ namespace ProjectApp
                 Marshal.ReleaseComObject(excel);
                 excel = null;
 
-                Process.GetProcessById(lpdwProcessId).Kill();
+                KillProcess(lpdwProcessId);
             }
             catch (Exception ex)
             {
@@ -518,7 +543,7 @@ namespace ProjectApp
             Marshal.ReleaseComObject(excel);
             excel = null;
 
-            Process.GetProcessById(lpdwProcessId).Kill();
+            KillProcess(lpdwProcessId);
         }
         #endregion
 
@@ -598,11 +623,11 @@ namespace ProjectApp
 
         /// <summary>
         /// Reads every sheet whose name ends with matchSheetName into Budget entries. The data
-        /// starts at A3, and the columns are name, sub-name, detail name and value. This method
-        /// does not kill the process after Quit.
+        /// starts at A3, and the columns are name, sub-name, detail name and value.
         /// </summary>
         public static List<Budget> ExcelComToList(string fullFileName, string matchSheetName)
         {
+            int lpdwProcessId = 0;
             try
             {
                 List<Budget> list = new List<Budget>();
@@ -611,6 +636,9 @@ namespace ProjectApp
 
                 Microsoft.Office.Interop.Excel.ApplicationClass excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 excel.Visible = false;
+
+                //加入以下两句话的目的是为了让后面的excel.quit()能够真正的关闭指定的excel对象
+                GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out lpdwProcessId);
 
                 Microsoft.Office.Interop.Excel.Workbooks wbs = excel.Workbooks;
                 Microsoft.Office.Interop.Excel.Workbook wb = wbs.Open(fullFileName,
@@ -667,6 +695,10 @@ namespace ProjectApp
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                KillProcess(lpdwProcessId);
             }
         }
 
@@ -1004,7 +1036,7 @@ namespace ProjectApp
                 Marshal.ReleaseComObject(excel);
                 excel = null;
 
-                Process.GetProcessById(lpdwProcessId).Kill();
+                KillProcess(lpdwProcessId);
             }
             catch (Exception ex)
             {
@@ -1142,7 +1174,7 @@ namespace ProjectApp
                 Marshal.ReleaseComObject(excel);
                 excel = null;
 
-                Process.GetProcessById(lpdwProcessId).Kill();
+                KillProcess(lpdwProcessId);
 
             }
             catch (Exception ex)
@@ -1284,7 +1316,7 @@ namespace ProjectApp
                 Marshal.ReleaseComObject(excel);
                 excel = null;
 
-                Process.GetProcessById(lpdwProcessId).Kill();
+                KillProcess(lpdwProcessId);
 
             }
             catch (Exception ex)

@@ -136,6 +136,10 @@ namespace ProjectApp.Tests
                 Assert.Equal(string.Empty, form.Controls.OfType<TextEdit>().ElementAt(3).Text);
                 Assert.Equal("土建", form.Controls.OfType<RadioGroup>().Single().EditValue);
             }
+            // Reading a cover sheet that is not there fails and leaves no Excel running.
+            int excels = ExcelStandIns();
+            Assert.ThrowsAny<Exception>(() => ExcelCommonCtls.GetValuesInSheetName(Path.Combine(projectDir, "工程说明.xlsx"), "无此表", new List<SheetCellValue> { new SheetCellValue { Cell = "B2" } }));
+            Assert.Equal(excels, ExcelStandIns());
         }
 
         [Fact]
