@@ -440,44 +440,48 @@ namespace ProjectApp {
                 budgetDataSet.Tables.Add(tb);
             }
 
-            foreach (DataTable table in budgetDataSet.Tables) {
-                foreach (DataRow budgetResult in table.Rows) {
-                    // An empty cell becomes 0. A non-empty cell that is not numeric makes
-                    // Convert.ToSingle throw on this worker thread.
-                    if (Convert.ToString(budgetResult[tableValueFirst]) != string.Empty)
-                        value = Convert.ToSingle(budgetResult[tableValueFirst]);
-                    else
-                        value = 0;
-                    var budget = new Budget {
-                        SheetName = table.TableName,
-                        Name = Convert.ToString(budgetResult[0]),
-                        SubName = Convert.ToString(budgetResult[1]),
-                        NoName = Convert.ToString(budgetResult[2]),
-                        DetailName = Convert.ToString(budgetResult[3]),
-                        Unit = Convert.ToString(budgetResult[4]),
-                        Value = value
-                    };
-                    // Pile rows keep SortNo at its default. Other rows take SortNo from the
-                    // listing, or 0 when the name is not found.
-                    if (budget.Name != "12桩与地基基础工程") {
-                        //根据当前子目名称获得ListingBook中对应的CGuidItem对象
-                        var item = CListingGuid.getInstance().GetItemByName(budget.SubName);
-                        if (item == null) {
-                            budget.SortNo = 0;
-                        } else {
-                            budget.SortNo = item.SortNo;
+            try {
+                foreach (DataTable table in budgetDataSet.Tables) {
+                    foreach (DataRow budgetResult in table.Rows) {
+                        // An empty cell becomes 0. A non-empty cell that is not numeric makes
+                        // Convert.ToSingle throw; the error is shown and the event is still set.
+                        if (Convert.ToString(budgetResult[tableValueFirst]) != string.Empty)
+                            value = Convert.ToSingle(budgetResult[tableValueFirst]);
+                        else
+                            value = 0;
+                        var budget = new Budget {
+                            SheetName = table.TableName,
+                            Name = Convert.ToString(budgetResult[0]),
+                            SubName = Convert.ToString(budgetResult[1]),
+                            NoName = Convert.ToString(budgetResult[2]),
+                            DetailName = Convert.ToString(budgetResult[3]),
+                            Unit = Convert.ToString(budgetResult[4]),
+                            Value = value
+                        };
+                        // Pile rows keep SortNo at its default. Other rows take SortNo from the
+                        // listing, or 0 when the name is not found.
+                        if (budget.Name != "12桩与地基基础工程") {
+                            //根据当前子目名称获得ListingBook中对应的CGuidItem对象
+                            var item = CListingGuid.getInstance().GetItemByName(budget.SubName);
+                            if (item == null) {
+                                budget.SortNo = 0;
+                            } else {
+                                budget.SortNo = item.SortNo;
+                            }
                         }
+
+                        budgets.Add(budget);
                     }
-
-                    budgets.Add(budget);
                 }
-            }
 
-            new BudgetSums {
-                BudgetList = budgets,
-                OrderNames = orderNames,
-                XtraTabControl = xtraTabControl
-            }.ExcuteBudget();
+                new BudgetSums {
+                    BudgetList = budgets,
+                    OrderNames = orderNames,
+                    XtraTabControl = xtraTabControl
+                }.ExcuteBudget();
+            } catch (Exception err) {
+                MessageBox.Show(err.Message);
+            }
             //显示子窗体
             manul.Set();
         }
@@ -913,37 +917,41 @@ namespace ProjectApp {
             }
 
             var tableResultRows = 0;
-            foreach (DataTable steelResults in steelDataSet.Tables) {
-                tableResultRows = steelResults.Columns.Count - tableValueFirst;
-                foreach (DataRow steelResult in steelResults.Rows) {
-                    var steel = new Steel {
-                        SheetName = steelResults.TableName,
-                        SteelValues = Clone.CloneDictionary(valueCard),
-                        //定义Steel对象属性
-                        Name = Convert.ToString(steelResult[0]),
-                        SubName = Convert.ToString(steelResult[1])
-                    };
-                    for (var i = 0; i < tableResultRows; i++) {
-                        // Empty cells are stored as 0. Columns a table lacks stay at 0 from the
-                        // template.
-                        if (Convert.ToString(steelResult[i + tableValueFirst]) != string.Empty) {
-                            steel.SteelValues[steelResults.Columns[i + tableValueFirst].Caption] =
-                                Convert.ToSingle(steelResult[i + tableValueFirst]);
-                        } else {
-                            steel.SteelValues[steelResults.Columns[i + tableValueFirst].Caption] = 0;
+            try {
+                foreach (DataTable steelResults in steelDataSet.Tables) {
+                    tableResultRows = steelResults.Columns.Count - tableValueFirst;
+                    foreach (DataRow steelResult in steelResults.Rows) {
+                        var steel = new Steel {
+                            SheetName = steelResults.TableName,
+                            SteelValues = Clone.CloneDictionary(valueCard),
+                            //定义Steel对象属性
+                            Name = Convert.ToString(steelResult[0]),
+                            SubName = Convert.ToString(steelResult[1])
+                        };
+                        for (var i = 0; i < tableResultRows; i++) {
+                            // Empty cells are stored as 0. Columns a table lacks stay at 0 from the
+                            // template.
+                            if (Convert.ToString(steelResult[i + tableValueFirst]) != string.Empty) {
+                                steel.SteelValues[steelResults.Columns[i + tableValueFirst].Caption] =
+                                    Convert.ToSingle(steelResult[i + tableValueFirst]);
+                            } else {
+                                steel.SteelValues[steelResults.Columns[i + tableValueFirst].Caption] = 0;
+                            }
+
                         }
 
+                        steels.Add(steel);
                     }
-
-                    steels.Add(steel);
                 }
-            }
 
-            new SteelSums() {
-                SteelList = steels,
-                XtraTabControl = xtraTabControl,
-                OrderSubNames = steelSubNames
-            }.ExcuteSteel();
+                new SteelSums() {
+                    SteelList = steels,
+                    XtraTabControl = xtraTabControl,
+                    OrderSubNames = steelSubNames
+                }.ExcuteSteel();
+            } catch (Exception err) {
+                MessageBox.Show(err.Message);
+            }
             //显示子窗体
             manul.Set();
         }
@@ -1056,36 +1064,40 @@ namespace ProjectApp {
             }
 
             var tableResultRows = 0;
-            foreach (DataTable tieInResults in tieInDataSet.Tables) {
-                tableResultRows = tieInResults.Columns.Count - tableValueFirst;
-                foreach (DataRow tieInResult in tieInResults.Rows) {
-                    var tieIn = new TieIn {
-                        SheetName = tieInResults.TableName,
-                        TieInValues = Clone.CloneDictionary(valueCard),
-                        //定义TieIn对象属性
-                        Name = Convert.ToString(tieInResult[0]),
-                        SubName = Convert.ToString(tieInResult[1]),
-                        DetailName = Convert.ToString(tieInResult[2])
-                    };
-                    for (var i = 0; i < tableResultRows; i++) {
-                        if (Convert.ToString(tieInResult[i + tableValueFirst]) != string.Empty) {
-                            tieIn.TieInValues[tieInResults.Columns[i + tableValueFirst].Caption] =
-                                Convert.ToSingle(tieInResult[i + tableValueFirst]);
-                        } else {
-                            tieIn.TieInValues[tieInResults.Columns[i + tableValueFirst].Caption] = 0;
+            try {
+                foreach (DataTable tieInResults in tieInDataSet.Tables) {
+                    tableResultRows = tieInResults.Columns.Count - tableValueFirst;
+                    foreach (DataRow tieInResult in tieInResults.Rows) {
+                        var tieIn = new TieIn {
+                            SheetName = tieInResults.TableName,
+                            TieInValues = Clone.CloneDictionary(valueCard),
+                            //定义TieIn对象属性
+                            Name = Convert.ToString(tieInResult[0]),
+                            SubName = Convert.ToString(tieInResult[1]),
+                            DetailName = Convert.ToString(tieInResult[2])
+                        };
+                        for (var i = 0; i < tableResultRows; i++) {
+                            if (Convert.ToString(tieInResult[i + tableValueFirst]) != string.Empty) {
+                                tieIn.TieInValues[tieInResults.Columns[i + tableValueFirst].Caption] =
+                                    Convert.ToSingle(tieInResult[i + tableValueFirst]);
+                            } else {
+                                tieIn.TieInValues[tieInResults.Columns[i + tableValueFirst].Caption] = 0;
+                            }
+
                         }
 
+                        tieIns.Add(tieIn);
                     }
-
-                    tieIns.Add(tieIn);
                 }
-            }
 
-            new TieInSums() {
-                TieInList = tieIns,
-                XtraTabControl = xtraTabControl,
-                OrderDetailNames = tieInDetailNames
-            }.ExcuteTieIn();
+                new TieInSums() {
+                    TieInList = tieIns,
+                    XtraTabControl = xtraTabControl,
+                    OrderDetailNames = tieInDetailNames
+                }.ExcuteTieIn();
+            } catch (Exception err) {
+                MessageBox.Show(err.Message);
+            }
             //显示子窗体
             manul.Set();
         }

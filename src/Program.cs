@@ -727,8 +727,8 @@ namespace ProjectApp
                     {
                         foreach (DataRow row in sheet.Rows)
                         {
-                            // OLE DB lists a worksheet as its name followed by '$'.
-                            if (row["TABLE_NAME"].ToString() == string.Format("{0}$", sheetName))
+                            // OLE DB lists a worksheet as its name followed by '$', in quotes when the name holds a space.
+                            if (row["TABLE_NAME"].ToString().Trim('\'') == string.Format("{0}$", sheetName))
                             {
                                 string sql = string.Format("select * from [{0}$]", sheetName);
                                 adapter.SelectCommand.CommandText = sql;
@@ -765,7 +765,7 @@ namespace ProjectApp
                     {
                         foreach (DataRow row in sheet.Rows)
                         {
-                            string tableName = row["TABLE_NAME"].ToString();
+                            string tableName = row["TABLE_NAME"].ToString().Trim('\'');
                             if (tableName.EndsWith(matchSheetName))
                             {
                                 string sql = string.Format("select * from [{0}]", tableName);
@@ -823,7 +823,7 @@ namespace ProjectApp
                         int count = sheet.Rows.Count;
                         for (int i = 0; i < count; i++)
                         {
-                            string tableName = sheet.Rows[i]["TABLE_NAME"].ToString();
+                            string tableName = sheet.Rows[i]["TABLE_NAME"].ToString().Trim('\'');
                             if (!tableName.StartsWith("_xlnm#"))
                             {
                                 names.Add(tableName.Substring(0, tableName.Length - 1));

@@ -128,6 +128,16 @@ namespace ProjectApp.Tests
                 Assert.Equal(new[] { "基础工程", "", "绑扎搭接", "3", "", "3" }, Texts(ws.Row(5), 1, 6));
                 Assert.True(ws.Cell(6, 1).IsEmpty());
             }
+
+            // A budget value that is not a number is reported, and the summary still comes to its end.
+            Fill("框架.xlsx", "框架工程汇总", new object[] { null, null, null, null, null, "暂无" });
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                messages = AnswerMessageBoxes(() => Invoke(form, "biBaseLastSum_ItemClick", null, null));
+            }
+            Assert.Equal(2, messages.Count);
+            Assert.Equal("工程汇总成功！", messages.Last());
         }
 
         [Fact]
@@ -226,24 +236,22 @@ namespace ProjectApp.Tests
             typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
-        // Runs action and answers every MessageBox (Mono's MessageBoxForm) it shows with OK;
-        // returns their texts.
+        // Runs action and answers every MessageBox (Mono's MessageBoxForm) it shows with OK, on
+        // whichever thread shows it; returns their texts.
         private static List<string> AnswerMessageBoxes(Action action)
         {
             List<string> texts = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
-            using (Timer timer = new Timer { Interval = 100 })
+            using (new System.Threading.Timer(state =>
             {
-                timer.Tick += (s, e) =>
+                Form box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated);
+                if (box != null && answered.Add(box))
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box != null && answered.Add(box))
-                    {
-                        texts.Add(Dialogs.MessageText(box));
-                        box.Controls.OfType<Button>().First().PerformClick();
-                    }
-                };
-                timer.Start();
+                    texts.Add(Dialogs.MessageText(box));
+                    box.BeginInvoke((Action)(() => box.Controls.OfType<Button>().First().PerformClick()));
+                }
+            }, null, 100, 100))
+            {
                 action();
             }
             return texts;
