@@ -580,7 +580,7 @@ namespace ProjectApp {
         //控制是否设置钢筋框剪结构和纯框架结构
         private void frameButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             ExcelFile file;
-            file = sumFileLists.Find(p => p.FileName == Settings.Default.WallInFileName);
+            file = sumFileLists.Find(p => p.FileNameExt == Settings.Default.WallInFileName);
             // true ("纯框架") removes the wall file from the summary list, and false ("框剪结构") adds it
             // back. The existence check prevents duplicates.
             if (Convert.ToBoolean(frameBarEditItem.EditValue)) {
@@ -1032,8 +1032,9 @@ namespace ProjectApp {
 
         //汇总完整土建预算书
         private void SumLastBaseExcel() {
-            var form = new SumDataHintForm(this);
-            form.ShowDialog();
+            using (var form = new SumDataHintForm(this)) {
+                form.ShowDialog();
+            }
         }
 
         //由Excel表格读取到的数据生成对象列表
@@ -1107,13 +1108,13 @@ namespace ProjectApp {
             // Basement and no-basement files are mutually exclusive in sumFileLists. One is added
             // if missing and the other is removed.
             if (Convert.ToBoolean(underBarEditItem.EditValue)) {
-                if (sumFileLists.Find(p => p.FileName == Settings.Default.UnderFileName) == null) {
+                if (sumFileLists.Find(p => p.FileNameExt == Settings.Default.UnderFileName) == null) {
                     sumFileLists.Add(baseFileList.Find(k => k.FileNameExt == Settings.Default.UnderFileName));
                 }
 
                 sumFileLists.Remove(baseFileList.Find(k => k.FileNameExt == Settings.Default.AloneGroundFileName));
             } else {
-                if (sumFileLists.Find(p => p.FileName == Settings.Default.AloneGroundFileName) == null) {
+                if (sumFileLists.Find(p => p.FileNameExt == Settings.Default.AloneGroundFileName) == null) {
                     sumFileLists.Add(baseFileList.Find(k => k.FileNameExt == Settings.Default.AloneGroundFileName));
                 }
 
