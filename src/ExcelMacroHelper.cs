@@ -72,18 +72,7 @@ namespace ProjectApp
         /// </summary>
         public void KillProcessID()
         {
-            if (processId == 0)
-            {
-                return;
-            }
-            try
-            {
-                Process.GetProcessById(processId).Kill();
-            }
-            catch (ArgumentException)
-            {
-                //进程已退出
-            }
+            ExcelCommonCtls.KillProcess(processId);
             processId = 0;
         }
 

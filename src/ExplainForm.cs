@@ -439,15 +439,7 @@ namespace ProjectApp
                     killAttemps++;
                     if (killAttemps < 5)
                     {
-                        try
-                        {
-                            Process excelProcess = Process.GetProcessById(excelCtl.ProcessId);
-                            excelProcess.Kill();
-                        }
-                        catch (ArgumentException)
-                        {
-                            //Excel进程未启动或已退出
-                        }
+                        ExcelCommonCtls.KillProcess(excelCtl.ProcessId);
                         Thread.Sleep(1000);
                         continue;
                     }

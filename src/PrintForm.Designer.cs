@@ -176,14 +176,7 @@ namespace ProjectApp
 
 						if (j < 10)
 						{
-							try
-							{
-								Process.GetProcessById(excelCommonCtls.ProcessId).Kill();
-							}
-							catch (ArgumentException)
-							{
-								//Excel进程未启动或已退出
-							}
+							ExcelCommonCtls.KillProcess(excelCommonCtls.ProcessId);
 							System.Threading.Thread.Sleep(1000);
 						}
 						else

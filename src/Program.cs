@@ -427,9 +427,9 @@ namespace ProjectApp
         public static extern int GetWindowThreadProcessId(IntPtr hwnd, out int ID);
 
         /// <summary>
-        /// 结束指定的Excel进程，在Quit之后、也在出错之后。尚未启动或进程已退出时什么也不做
+        /// 结束指定的Excel进程。尚未启动或进程已退出时什么也不做
         /// </summary>
-        private static void KillProcess(int processId)
+        internal static void KillProcess(int processId)
         {
             if (processId == 0)
             {
