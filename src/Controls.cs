@@ -131,22 +131,22 @@ namespace ProjectApp
         /// <returns></returns>
         private XtraTabControl CreateSubTabControl(XtraTabPage tabPage)
         {
-            XtraTabControl subTabCtlCtl = new XtraTabControl
+            XtraTabControl subTabCtl = new XtraTabControl
             {
                 Dock = DockStyle.Fill,
                 Name = "subTabCtl" + FileName,
                 PaintStyleName = "PropertyView",
             };
 
-            subTabCtlCtl.Appearance.BackColor = Color.White;
-            subTabCtlCtl.Appearance.Options.UseBackColor = true;
-            subTabCtlCtl.AppearancePage.HeaderActive.BackColor = Color.FromArgb(235, 236, 239);
-            subTabCtlCtl.AppearancePage.HeaderActive.Options.UseBackColor = true;
-            subTabCtlCtl.AppearancePage.Header.BackColor = Color.Linen;
-            subTabCtlCtl.AppearancePage.Header.Options.UseBackColor = true;
+            subTabCtl.Appearance.BackColor = Color.White;
+            subTabCtl.Appearance.Options.UseBackColor = true;
+            subTabCtl.AppearancePage.HeaderActive.BackColor = Color.FromArgb(235, 236, 239);
+            subTabCtl.AppearancePage.HeaderActive.Options.UseBackColor = true;
+            subTabCtl.AppearancePage.Header.BackColor = Color.Linen;
+            subTabCtl.AppearancePage.Header.Options.UseBackColor = true;
             // The sub control is added before the top panel, so it stays at index 0 for the double
             // click lookup, and docking lays out the Top panel first.
-            tabPage.Controls.Add(subTabCtlCtl);
+            tabPage.Controls.Add(subTabCtl);
             
             Panel pNorth = new Panel
             {
@@ -156,7 +156,7 @@ namespace ProjectApp
             };
             tabPage.Controls.Add(pNorth);
 
-            return subTabCtlCtl;
+            return subTabCtl;
         }
 
         /// <summary>

@@ -103,19 +103,18 @@ namespace ProjectApp {
             var sCSFXGC = string.Empty;
             var sQDXM = string.Empty;
             var sDEXM = string.Empty;
-            var sGLV = string.Empty;
-            var sGCL = string.Empty;
+            var sDW = string.Empty;
             double dcol6, dTotalQty = 0, dFirstQty = 0;
             // The loop runs one step past the last row (j == row) so the pending QDXM gets its
             // quantity written by SetQDXMQty. Row 0 is skipped, so data starts at index 1.
             for (var j = 1; j < row + 1; j++) {
-                // On the extra pass sCol0 keeps the last row's value, so no new group starts. sGCL
+                // On the extra pass sCol0 keeps the last row's value, so no new group starts. sDW
                 // is cleared because there is no row to read.
                 if (j < row) {
-                    sGCL = dt.Rows[j][5].ToString();
+                    sDW = dt.Rows[j][5].ToString();
                     sCol0 = dt.Rows[j][1].ToString();
                 } else {
-                    sGCL = string.Empty;
+                    sDW = string.Empty;
                 }
 
                 // Rows in the "33措施项目" section go under CSXM as CSFXGC/DECS nodes. Every other
@@ -156,7 +155,7 @@ namespace ProjectApp {
                         sQDXM = sCol1;
                         if (j < row) {
                             QDXM = doc.CreateElement("QDXM");
-                            SetQDXMNode(QDXM, sQDXM, sGCL);
+                            SetQDXMNode(QDXM, sQDXM, sDW);
                             FXGC.AppendChild(QDXM);
                         }
                     }
@@ -210,12 +209,11 @@ namespace ProjectApp {
                 // Each data row becomes one DEXM under the current QDXM. Column 3 is the code,
                 // column 4 is passed into SetDEXMAttr's name slot, and column 6 is the quantity.
                 if (QDXM != null && j < row) {
-                    var sDExmBH = dt.Rows[j][3].ToString();
-                    sGLV = dt.Rows[j][4].ToString();
+                    var sDEBH = dt.Rows[j][3].ToString();
+                    sDEXM = dt.Rows[j][4].ToString();
                     var sDEGCL = dt.Rows[j][6].ToString();
-                    sDEXM = sDExmBH;
                     DEXM = doc.CreateElement("DEXM");
-                    SetDEXMAttr(DEXM, sDEXM, sGLV, sGCL, sDEGCL);
+                    SetDEXMAttr(DEXM, sDEBH, sDEXM, sDW, sDEGCL);
                     QDXM.AppendChild(DEXM);
                     // A quantity that does not parse counts as 0 in both the first-row value and
                     // the sum.
@@ -680,16 +678,16 @@ namespace ProjectApp {
         private void RecoveryStart() {
             // Nested tab controls and page contents are cleared first. Pages are then removed from
             // the end so the indexes stay valid. "起始页" is kept.
-            foreach (var xtraPage in xtraTabControl.TabPages) {
-                if (xtraPage == null || ((DevExpress.XtraTab.XtraTabPage)xtraPage).Text == "起始页") {
+            foreach (DevExpress.XtraTab.XtraTabPage xtraPage in xtraTabControl.TabPages) {
+                if (xtraPage == null || xtraPage.Text == "起始页") {
                     continue;
                 }
 
-                if (((DevExpress.XtraTab.XtraTabPage)xtraPage).Controls[0] is DevExpress.XtraTab.XtraTabControl) {
-                    ((DevExpress.XtraTab.XtraTabControl)((DevExpress.XtraTab.XtraTabPage)xtraPage).Controls[0]).TabPages.Clear();
+                if (xtraPage.Controls[0] is DevExpress.XtraTab.XtraTabControl) {
+                    ((DevExpress.XtraTab.XtraTabControl)xtraPage.Controls[0]).TabPages.Clear();
                 }
 
-                ((DevExpress.XtraTab.XtraTabPage)xtraPage).Controls.Clear();
+                xtraPage.Controls.Clear();
             }
 
             for (var i = xtraTabControl.TabPages.Count - 1; i >= 0; i--) {

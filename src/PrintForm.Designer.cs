@@ -128,13 +128,13 @@ namespace ProjectApp
 			if (flag)
 			{
 				int nodeIndex = this.printTreeList.GetNodeIndex(e.Node.ParentNode);
-				string displayText = e.Node.GetDisplayText(0);
-				string displayText2 = e.Node.GetDisplayText(1);
+				string fileName = e.Node.GetDisplayText(0);
+				string sheetName = e.Node.GetDisplayText(1);
 				this.printTreeList.Nodes.Remove(e.Node);
 				TreeListNode treeListNode = this.printTreeList.AppendNode(new object[]
 				{
-					displayText,
-					displayText2,
+					fileName,
+					sheetName,
 					false
 				}, null);
 				this.printTreeList.SetNodeIndex(treeListNode, nodeIndex + 1);

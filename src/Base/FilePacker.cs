@@ -94,15 +94,15 @@ namespace ProjectApp.Base
                     zipOutputStream.Password = strPassword;
                     for (int i = 0; i < filesPaths.Count; i++)
                     {
-                        string lastChar = filesPaths[i].ToString();
+                        string filePath = filesPaths[i];
 
                         try
                         {
                             //空文件夹（GetDirectoryFiles加入的文件夹路径）作为目录项
-                            if (Directory.Exists(lastChar))
+                            if (Directory.Exists(filePath))
                             {
                                 string strDirectoryName =
-                              lastChar.Replace(strZipTopDirectoryPath, string.Empty);
+                              filePath.Replace(strZipTopDirectoryPath, string.Empty);
                                 if (strDirectoryName.StartsWith(string.Empty))
                                 {
                                     strDirectoryName = strDirectoryName.Substring(1);
@@ -113,14 +113,14 @@ namespace ProjectApp.Base
                             }
                             else
                             {
-                                using (var fileStream = new FileStream(lastChar.ToString(), FileMode.Open,
+                                using (var fileStream = new FileStream(filePath, FileMode.Open,
               FileAccess.Read, FileShare.ReadWrite))
                                 {
                                 var buffer = new byte[fileStream.Length];
                               
                                 fileStream.Read(buffer, 0, buffer.Length);
                                 string strFilesName =
-                                  lastChar.Replace(strZipTopDirectoryPath, string.Empty);
+                                  filePath.Replace(strZipTopDirectoryPath, string.Empty);
                                 if (strFilesName.StartsWith(string.Empty))
                                 {
                                     strFilesName = strFilesName.Substring(1);
@@ -129,8 +129,6 @@ namespace ProjectApp.Base
                                 zipEntry.DateTime = DateTime.Now;
                                 zipOutputStream.PutNextEntry(zipEntry);
                                 zipOutputStream.Write(buffer, 0, buffer.Length);
-                                fileStream.Close();
-                                fileStream.Dispose();
                                 }
                             }
                         }

@@ -478,10 +478,10 @@ namespace ProjectApp.Base
         }
 
         /// <summary>
-        /// 获取当前Exe所在文件夹路径
+        /// 获取当前Exe文件的完整路径
         /// </summary>
         /// <returns></returns>
-        private string GetExeFolder()
+        private string GetExeFilePath()
         {
             var thisAssembly = Assembly.GetExecutingAssembly();
             return thisAssembly.Location;
@@ -493,7 +493,7 @@ namespace ProjectApp.Base
         /// <returns></returns>
         private string GetAppFolder()
         {
-            return Path.GetDirectoryName(GetExeFolder());
+            return Path.GetDirectoryName(GetExeFilePath());
         }
 
         /// <summary>
