@@ -60,9 +60,7 @@ namespace ProjectApp
 				return;
 			}
 
-			bool flag = node.ParentNode != null;
-
-			if (flag)
+			if (node.ParentNode != null)
 			{
 				TreeListNode treeListNode = this.printTreeList.AppendNode(new object[]
 				{
@@ -123,9 +121,7 @@ namespace ProjectApp
 
 		private void printTreeList_AfterDragNode(object sender, AfterDragNodeEventArgs e)
 		{
-			bool flag = e.Node.ParentNode != null;
-
-			if (flag)
+			if (e.Node.ParentNode != null)
 			{
 				int nodeIndex = this.printTreeList.GetNodeIndex(e.Node.ParentNode);
 				string fileName = e.Node.GetDisplayText(0);
@@ -153,21 +149,7 @@ namespace ProjectApp
 				{
 					try
 					{
-						excelCommonCtls.PrintExcelInSheetName(this.baseFileList.Find(delegate (ExcelFile p)
-						{
-							bool result;
-
-							if (p.FileName == this.printTreeList.Nodes[i].GetDisplayText(0))
-							{
-								result = true;
-							}
-							else
-							{
-								result = false;
-							}
-
-							return result;
-						}).FullFileName, this.printTreeList.Nodes[i].GetDisplayText(1));
+						excelCommonCtls.PrintExcelInSheetName(this.baseFileList.Find(p => p.FileName == this.printTreeList.Nodes[i].GetDisplayText(0)).FullFileName, this.printTreeList.Nodes[i].GetDisplayText(1));
 						break;
 					}
 					catch (Exception ex)
@@ -212,21 +194,7 @@ namespace ProjectApp
 
 			if (node != null)
 			{
-				ExcelCommonCtls.PreviewExcelInSheetNameVisible(this.baseFileList.Find(delegate (ExcelFile p)
-				{
-					bool result;
-
-					if (p.FileName == node.GetDisplayText(0))
-					{
-						result = true;
-					}
-					else
-					{
-						result = false;
-					}
-
-					return result;
-				}).FullFileName, node.GetDisplayText(1));
+				ExcelCommonCtls.PreviewExcelInSheetNameVisible(this.baseFileList.Find(p => p.FileName == node.GetDisplayText(0)).FullFileName, node.GetDisplayText(1));
 			}
 		}
 

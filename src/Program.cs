@@ -846,14 +846,7 @@ namespace ProjectApp
         /// </summary>
         public static double ChinaRound(double value, int decimals)
         {
-            if (value < 0)
-            {
-                return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
-            }
-            else
-            {
-                return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
-            }
+            return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
