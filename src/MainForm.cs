@@ -577,8 +577,7 @@ namespace ProjectApp {
 
         //控制是否设置钢筋框剪结构和纯框架结构
         private void frameButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            ExcelFile file;
-            file = sumFileLists.Find(p => p.FileNameExt == Settings.Default.WallInFileName);
+            var file = sumFileLists.Find(p => p.FileNameExt == Settings.Default.WallInFileName);
             // true ("纯框架") removes the wall file from the summary list, and false ("框剪结构") adds it
             // back. The existence check prevents duplicates.
             if (Convert.ToBoolean(frameBarEditItem.EditValue)) {
@@ -902,11 +901,11 @@ namespace ProjectApp {
             // Configured names come first, but only if some table actually has that column.
             // Columns not in the setting follow in discovery order. For example, a setting of
             // "A,B,X" with tables having B, C and A gives the order A, B, C.
-            var valueCardLists = Settings.Default.SteelValueList.Split(',');
+            var valueCardNames = Settings.Default.SteelValueList.Split(',');
             var valueCard = new Dictionary<string, float>();
-            foreach (var valueCardList in valueCardLists) {
-                if (valueCardOriginal.ContainsKey(valueCardList))
-                    valueCard.Add(valueCardList, 0);
+            foreach (var valueCardName in valueCardNames) {
+                if (valueCardOriginal.ContainsKey(valueCardName))
+                    valueCard.Add(valueCardName, 0);
             }
 
             foreach (var valueCardKey in valueCardOriginal.Keys) {
@@ -914,10 +913,10 @@ namespace ProjectApp {
                     valueCard.Add(valueCardKey, 0);
             }
 
-            var tableResultRows = 0;
+            var tableValueColumns = 0;
             try {
                 foreach (DataTable steelResults in steelDataSet.Tables) {
-                    tableResultRows = steelResults.Columns.Count - tableValueFirst;
+                    tableValueColumns = steelResults.Columns.Count - tableValueFirst;
                     foreach (DataRow steelResult in steelResults.Rows) {
                         var steel = new Steel {
                             SheetName = steelResults.TableName,
@@ -926,7 +925,7 @@ namespace ProjectApp {
                             Name = Convert.ToString(steelResult[0]),
                             SubName = Convert.ToString(steelResult[1])
                         };
-                        for (var i = 0; i < tableResultRows; i++) {
+                        for (var i = 0; i < tableValueColumns; i++) {
                             // Empty cells are stored as 0. Columns a table lacks stay at 0 from the
                             // template.
                             if (Convert.ToString(steelResult[i + tableValueFirst]) != string.Empty) {
@@ -1050,11 +1049,11 @@ namespace ProjectApp {
             }
 
             // The tie-in columns use the same SteelValueList ordering as the steel columns.
-            var valueCardLists = Settings.Default.SteelValueList.Split(',');
+            var valueCardNames = Settings.Default.SteelValueList.Split(',');
             var valueCard = new Dictionary<string, float>();
-            foreach (var valueCardList in valueCardLists) {
-                if (valueCardOriginal.ContainsKey(valueCardList))
-                    valueCard.Add(valueCardList, 0);
+            foreach (var valueCardName in valueCardNames) {
+                if (valueCardOriginal.ContainsKey(valueCardName))
+                    valueCard.Add(valueCardName, 0);
             }
 
             foreach (var valueCardKey in valueCardOriginal.Keys) {
@@ -1062,10 +1061,10 @@ namespace ProjectApp {
                     valueCard.Add(valueCardKey, 0);
             }
 
-            var tableResultRows = 0;
+            var tableValueColumns = 0;
             try {
                 foreach (DataTable tieInResults in tieInDataSet.Tables) {
-                    tableResultRows = tieInResults.Columns.Count - tableValueFirst;
+                    tableValueColumns = tieInResults.Columns.Count - tableValueFirst;
                     foreach (DataRow tieInResult in tieInResults.Rows) {
                         var tieIn = new TieIn {
                             SheetName = tieInResults.TableName,
@@ -1075,7 +1074,7 @@ namespace ProjectApp {
                             SubName = Convert.ToString(tieInResult[1]),
                             DetailName = Convert.ToString(tieInResult[2])
                         };
-                        for (var i = 0; i < tableResultRows; i++) {
+                        for (var i = 0; i < tableValueColumns; i++) {
                             if (Convert.ToString(tieInResult[i + tableValueFirst]) != string.Empty) {
                                 tieIn.TieInValues[tieInResults.Columns[i + tableValueFirst].Caption] =
                                     Convert.ToSingle(tieInResult[i + tableValueFirst]);
