@@ -103,7 +103,7 @@ namespace ProjectApp.Base
                             {
                                 string strDirectoryName =
                               filePath.Replace(strZipTopDirectoryPath, string.Empty);
-                                if (strDirectoryName.StartsWith(string.Empty))
+                                if (strDirectoryName.StartsWith(Path.DirectorySeparatorChar.ToString()))
                                 {
                                     strDirectoryName = strDirectoryName.Substring(1);
                                 }
@@ -121,7 +121,7 @@ namespace ProjectApp.Base
                                 fileStream.Read(buffer, 0, buffer.Length);
                                 string strFilesName =
                                   filePath.Replace(strZipTopDirectoryPath, string.Empty);
-                                if (strFilesName.StartsWith(string.Empty))
+                                if (strFilesName.StartsWith(Path.DirectorySeparatorChar.ToString()))
                                 {
                                     strFilesName = strFilesName.Substring(1);
                                 }

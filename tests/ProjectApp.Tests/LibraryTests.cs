@@ -25,14 +25,19 @@ namespace ProjectApp.Tests
                 File.WriteAllBytes(Path.Combine(src, "模块", "子目录", "b.bin"), new byte[] { 0, 1, 2, 255 });
                 string zip = Path.Combine(root, "工程.zip");
 
-                string error;
-                Assert.True(new FilePacker().Pack(src, zip, out error), error);
+                foreach (string source in new[] { src, src + Path.DirectorySeparatorChar })
+                {
+                    string error;
+                    Assert.True(new FilePacker().Pack(source, zip, out error), error);
 
-                new FastZip { CreateEmptyDirectories = true }.ExtractZip(zip, unzipped, null);
-                Assert.Equal("top", File.ReadAllText(Path.Combine(unzipped, "a.txt")));
-                Assert.Equal(new byte[] { 0, 1, 2, 255 }, File.ReadAllBytes(Path.Combine(unzipped, "模块", "子目录", "b.bin")));
-                Assert.True(Directory.Exists(Path.Combine(unzipped, "空目录")));
-                Assert.Equal(2, Directory.GetFiles(unzipped, "*", SearchOption.AllDirectories).Length);
+                    if (Directory.Exists(unzipped))
+                        Directory.Delete(unzipped, true);
+                    new FastZip { CreateEmptyDirectories = true }.ExtractZip(zip, unzipped, null);
+                    Assert.Equal("top", File.ReadAllText(Path.Combine(unzipped, "a.txt")));
+                    Assert.Equal(new byte[] { 0, 1, 2, 255 }, File.ReadAllBytes(Path.Combine(unzipped, "模块", "子目录", "b.bin")));
+                    Assert.True(Directory.Exists(Path.Combine(unzipped, "空目录")));
+                    Assert.Equal(2, Directory.GetFiles(unzipped, "*", SearchOption.AllDirectories).Length);
+                }
             }
             finally
             {
